@@ -1,0 +1,129 @@
+using System;
+using A;
+
+namespace Encrypt.Crypto
+{
+    /// <summary>
+    /// Raw RSA operation on single blocks, using the CRT values when a private key is given.
+    /// </summary>
+    internal class RsaCoreEngine
+    {
+        public RsaCoreEngine()
+        {
+        }
+
+        private RsaKeyParameters key;
+        private bool forEncryption;
+        private int bitSize;
+
+        /**
+        * Initialise the engine.
+        *
+        * @param forEncryption true if we are encrypting, false otherwise.
+        * @param param the necessary RSA key parameters.
+        */
+        internal void Init(bool forEncryption, PKE param)
+        {
+            key = (RsaKeyParameters)param;
+            this.forEncryption = forEncryption;
+            bitSize = key.Modulus.B;
+        }
+
+        /**
+         * return the input block size.
+         *
+         * @return maximum size for an input block.
+         */
+        internal int GetInputBlockSize()
+        {
+            if (forEncryption)
+            {
+                return (bitSize - 1) / 8;
+            }
+
+            return (bitSize + 7) / 8;
+        }
+
+        /**
+         * return the maximum possible size for the output.
+         *
+         * @return maximum size of the encrypted/decrypted block.
+         */
+        internal int GetOutputBlockSize()
+        {
+            if (forEncryption)
+            {
+                return (bitSize + 7) / 8;
+            }
+
+            return (bitSize - 1) / 8;
+        }
+
+        internal EJE ConvertInput(byte[] input, int offset, int length)
+        {
+            byte[] data;
+            if ((offset != 0) || (length != input.Length))
+            {
+                data = new byte[length];
+                Array.Copy(input, offset, data, 0, length);
+            }
+            else
+            {
+                data = input;
+            }
+
+            EJE val = new EJE(1, data);
+            return val;
+        }
+
+        internal byte[] ConvertOutput(EJE val)
+        {
+            byte[] output = val.bpb();
+            if (forEncryption)
+            {
+                int i = GetOutputBlockSize();
+                if (output.Length < i)
+                {
+                    byte[] tmp = new byte[i];
+                    output.CopyTo(tmp, tmp.Length - output.Length);
+                    output = tmp;
+                }
+            }
+
+            return output;
+        }
+
+        internal EJE ProcessValue(EJE val)
+        {
+            if (key is RsaPrivateCrtKeyParameters privRSA)
+            {
+                EJE p = privRSA.P;
+                EJE q = privRSA.Q;
+                EJE dP = privRSA.DP;
+                EJE dQ = privRSA.DQ;
+                EJE qInv = privRSA.QInv;
+
+                EJE mP, mQ, h, m;
+
+                // mP = ((input Mod p) ^ dP)) Mod p
+                mP = (val.T(p)).D(dP, p);
+
+                // mQ = ((input Mod q) ^ dQ)) Mod q
+                mQ = (val.T(q)).D(dQ, q);
+
+                // h = qInv * (mP - mQ) Mod p
+                h = mP.V(mQ);
+                h = h.R(qInv);
+                h = h.M(p);
+
+                // m = h * q + mQ
+                m = h.R(q);
+                m = m.A(mQ);
+
+                return m;
+            }
+
+            return val.D(key.Exponent, key.Modulus);
+        }
+    }
+}

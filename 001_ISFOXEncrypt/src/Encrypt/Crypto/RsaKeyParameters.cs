@@ -1,0 +1,50 @@
+using System;
+using A;
+
+namespace Encrypt.Crypto
+{
+    internal class RsaKeyParameters : QKE
+    {
+        internal readonly EJE modulus;
+        internal readonly EJE exponent;
+
+        internal RsaKeyParameters(bool forSigning, EJE n, EJE e)
+            : base(forSigning)
+        {
+            modulus = n;
+            exponent = e;
+        }
+
+        internal EJE Modulus => modulus;
+
+        internal EJE Exponent => exponent;
+
+        internal static int WriteLengthPrefixed(byte[] value, byte[] target, int offset)
+        {
+            byte[] lengthBytes = BitConverter.GetBytes((short)value.Length);
+            lengthBytes.CopyTo(target, offset);
+            offset += 2;
+            value.CopyTo(target, offset);
+            offset += value.Length;
+            return offset;
+        }
+
+        internal static byte[] ReadLengthPrefixed(byte[] source, ref int offset)
+        {
+            int length = BitConverter.ToInt16(source, offset);
+            offset += 2;
+            byte[] value = new byte[length];
+            Array.Copy(source, offset, value, 0, length);
+            offset += length;
+            return value;
+        }
+
+        internal static RsaKeyParameters FromPublicBytes(byte[] keyBytes)
+        {
+            int offset = 3;
+            byte[] m = ReadLengthPrefixed(keyBytes, ref offset);
+            byte[] l = ReadLengthPrefixed(keyBytes, ref offset);
+            return new RsaKeyParameters(false, new EJE(1, m), new EJE(1, l));
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Security.Cryptography;
+
+namespace Encrypt_Winforms_Shared
+{
+	internal class ActivationCheckUtilParams : KeyGenerationParams
+	{
+		private readonly BigInteger publicExponent;
+
+		private readonly int certainty;
+
+		/// <summary>
+		/// n is the strength handed to the base, so its checks apply. The exponent and certainty
+		/// are stored unchecked.
+		/// </summary>
+		internal ActivationCheckUtilParams(BigInteger publicExponent, RNGCryptoServiceProvider r, int n, int certainty) : base(r, n)
+		{
+			this.publicExponent = publicExponent;
+			this.certainty = certainty;
+		}
+
+		internal BigInteger PublicExponent
+		{
+			get
+			{
+				return this.publicExponent;
+			}
+		}
+
+		internal int Certainty
+		{
+			get
+			{
+				return this.certainty;
+			}
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Telerik.OpenAccess;
+using ElreBex.Encrypt.DbAccessLayer;
+using ElreBex.Encrypt.Logic.Service;
+using ElreBex.Encrypt.Logic.Shared;
+using IS_FOX_Encrypt.Logic.GUI;
+using IS_FOX_Encrypt.Logic.Model;
+using IS_FOX_Encrypt.Logic.Presenter;
+using IS_FOX_Encrypt.Logic.Utility;
+
+namespace IS_FOX_Encrypt.License
+{
+    public class ConfigurationUpdateCheck : LicenseCheckBase
+    {
+        public ConfigurationUpdateCheck()
+            : base()
+        {
+        }
+
+        public bool ThreadStart()
+        {
+            this.PleaseWait.ProgressLabelText = EncryptApplication.Instance.GetResourceString(StringsGui.WaitConfigurationUpdateCheck);
+            return base.ThreadStart(null, EncryptApplication.Instance.WaitForConfigurationUpdateCheck);
+        }
+
+        protected override void bw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            base.bw_DoWork(sender, e);
+
+            try
+            {
+                using (DbContext scope = new DbContext())
+                {
+                    LicenseRepository licenseRepositiory = new LicenseRepository(scope);
+                    EncryptLicense license = RepositoryHelper.GetOnlyValidLicense();
+                    LicenseHandler licenseHandler = new LicenseHandler(sender as BackgroundWorker, LicenseData.WebServiceAccessor, licenseRepositiory, ConfigHelper.GetConfiguration(scope));
+
+                    bool result = false;
+                    List<string> licenseCodes = licenseRepositiory.BaseLicenseCodes;
+                    List<string> licenseCodesToRemove = new List<string>();
+                    foreach (string licenseCode in licenseCodes)
+                    {
+                        LicenseWsResult checkResult = licenseHandler.CheckLicense(string.Empty, false, licenseCode, license);
+                        switch (checkResult)
+                        {
+                            case LicenseWsResult.Success:
+                                if (!licenseCodesToRemove.Contains(licenseCode))
+                                    licenseCodesToRemove.Add(licenseCode);
+                                result = true;
+                                break;
+                            case LicenseWsResult.LicenseExpired:
+                            case LicenseWsResult.LicenseLimitReached:
+                                e.Result = true;
+                                return;
+                        }
+                    }
+
+                    if (licenseRepositiory.IsAdditionalLicenseConfigVersion())
+                    {
+                        licenseRepositiory.UpdateBaseLicenceCodesWithVersion2(licenseCodesToRemove);
+                    }
+
+                    e.Result = result;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.LogException(ex);
+            }
+        }
+    }
+}
