@@ -33,7 +33,7 @@ namespace IS_FOX_Encrypt
   /// changing its signature breaks that binding, and no compiler error will show it.
   /// </summary>
   [ComVisible(true)]
-  public class Ribbon : IRibbonExtensibility
+  public partial class Ribbon : IRibbonExtensibility
   {
     /// <summary>
     /// Set by Ribbon_Load, so it is null until Office has loaded the ribbon. UpdateRibbon checks
