@@ -1,5 +1,6 @@
 using System;
 using System.Security.Cryptography;
+using Encrypt.Crypto;
 using global::A;
 
 namespace A
@@ -45,14 +46,14 @@ namespace A
 			}
 			else
 			{
-				NKE digest = new NKE();
+				IS_FOX_Encrypt.Md5Digest digest = new IS_FOX_Encrypt.Md5Digest();
 				hash = new byte[global::A.EOE.A(17232)];
 				for (int j = global::A.EOE.A(17236); j < parts.Length; j += global::A.EOE.A(17244))
 				{
 					byte[] part = parts[j];
-					digest.A(part, global::A.EOE.A(17240), part.Length);
+					digest.BlockUpdate(part, global::A.EOE.A(17240), part.Length);
 				}
-				digest.bsc(hash, global::A.EOE.A(17248));
+				digest.DoFinal(hash, global::A.EOE.A(17248));
 			}
 			return hash;
 		}
@@ -125,7 +126,7 @@ namespace A
 		/// </summary>
 		internal static bool VerifySignature(byte[] payload, byte[] signature, byte[] publicKey)
 		{
-			byte[] expected = global::A.WKE.B(signature, publicKey);
+			byte[] expected = RsaBlockCipher.Decrypt(signature, publicKey);
 			byte[] digest = null;
 			if (global::A.KeyValidator.GetKeySizeInBits(publicKey) <= global::A.EOE.A(17288))
 			{
@@ -224,14 +225,14 @@ namespace A
 				}
 				digest[i] = (byte)(i + global::A.EOE.A(17376));
 			}
-			byte[] signature = global::A.WKE.A(digest, key);
+			byte[] signature = RsaBlockCipher.Encrypt(digest, key);
 			return signature;
 		}
 
 		internal static byte[] ConvertKey(byte[] key)
 		{
-			VKE keyData = VKE.A(key);
-			return keyData.B();
+			RsaPrivateCrtKeyParameters keyData = RsaPrivateCrtKeyParameters.FromPrivateBytes(key);
+			return keyData.ToPublicBytes();
 		}
 	}
 }

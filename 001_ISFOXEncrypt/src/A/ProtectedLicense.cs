@@ -28,7 +28,7 @@ namespace A
         // Methods
         public override void Dispose()
         {
-            this.data.A();
+            this.data.Release();
         }
     }
 }

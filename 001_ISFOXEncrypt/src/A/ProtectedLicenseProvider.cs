@@ -49,7 +49,7 @@ namespace A
                     {
                         return null;
                     }
-                    if (KKE.brs(data.HB))
+                    if (CommonUtilities.IsNullOrEmptyString(data.HB))
                     {
                         data.U();
                     }
@@ -60,7 +60,7 @@ namespace A
                 // Outside runtime, a key already saved in the context wins. Otherwise the
                 // .licenses resources of every registered assembly are read.
                 string savedLicenseKey = context.GetSavedLicenseKey(type, null);
-                if (!KKE.brs(savedLicenseKey))
+                if (!CommonUtilities.IsNullOrEmptyString(savedLicenseKey))
                 {
                     data.HB = savedLicenseKey;
                 }
@@ -87,7 +87,7 @@ namespace A
                                         // overwrites the others.
                                         Hashtable keys = (Hashtable) entries[1];
                                         savedLicenseKey = keys[type.ToString()] as string;
-                                        if (!KKE.brs(savedLicenseKey))
+                                        if (!CommonUtilities.IsNullOrEmptyString(savedLicenseKey))
                                         {
                                             data.HB = savedLicenseKey;
                                         }

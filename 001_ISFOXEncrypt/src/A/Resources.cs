@@ -56,6 +56,14 @@ namespace A
 			}
 		}
 
+		internal static global::System.Drawing.Bitmap infohl
+		{
+			get
+			{
+				return (global::System.Drawing.Bitmap)global::A.Resources.ResourceManager.GetObject("infohl", global::A.Resources.resourceCulture);
+			}
+		}
+
 		private static global::System.Resources.ResourceManager resourceMan;
 
 		private static CultureInfo resourceCulture;

@@ -127,7 +127,7 @@ namespace A
                     // Text after the last '|' becomes the final piece, without the
                     // null/emptystring mapping.
                     string last = text.Substring(position, text.Length - position);
-                    last = KKE.N(last);
+                    last = CommonUtilities.RestoreOriginalToken(last);
                     list.Add(last);
                     break;
                 }
@@ -147,7 +147,7 @@ namespace A
                 else
                 {
                     string piece = text.Substring(pieceStart, separator - pieceStart);
-                    piece = KKE.N(piece);
+                    piece = CommonUtilities.RestoreOriginalToken(piece);
                     if (piece == "null")
                     {
                         piece = string.Empty;

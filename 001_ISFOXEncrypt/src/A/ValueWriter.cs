@@ -14,7 +14,7 @@ namespace A
         internal MemoryStream stream;
         internal byte[] result;
         internal byte[] buffer = new byte[50];
-        private static byte[] Separator = Encoding.Unicode.GetBytes(KKE.ng);
+        private static byte[] Separator = Encoding.Unicode.GetBytes(CommonUtilities.OriginalToken);
         private static byte[] NullText = Encoding.Unicode.GetBytes("null");
 
         // Methods
@@ -42,7 +42,7 @@ namespace A
                 {
                     value = "emptystring";
                 }
-                value = KKE.M(value);
+                value = CommonUtilities.ReplaceOriginalToken(value);
                 int count = Encoding.Unicode.GetByteCount(value);
                 // The scratch buffer only grows, at least doubling. Example: 50 bytes and a
                 // 120-byte value give 120, while 50 bytes and a 70-byte value give 100.

@@ -272,7 +272,7 @@ namespace A
 			this.machineId = LFG.A();
 			// machineId is replaced only when the transform returns data. Otherwise the raw value
 			// stays.
-			byte[] array = MKE.A(this.machineId, (uint)EOE.A(19696));
+			byte[] array = KeyValidator.ComputeHash(this.machineId, (uint)EOE.A(19696));
 			if (array != null && array.Length > EOE.A(19700))
 			{
 				this.machineId = KWF.A(array);
@@ -341,7 +341,7 @@ namespace A
 			try
 			{
 				this.Touch();
-				LKE lke = new LKE(stream);
+				InvertedStream lke = new InvertedStream(stream);
 				XmlWriter xmlWriter = DGG.A(lke, EGG.A(EOE.A(19716) != 0));
 				TFG.A(xmlWriter, DOE.A(34133));
 				RFG.A(xmlWriter, DOE.A(34156), this.machineId);
@@ -457,10 +457,10 @@ namespace A
 			try
 			{
 				ClientRegistration registration = new ClientRegistration();
-				LKE lke = new LKE(stream);
+				InvertedStream lke = new InvertedStream(stream);
 				XmlReader xmlReader = IGG.A(lke);
 				ELE document = ELE.A(xmlReader);
-				ELE root = document.A;
+				ELE root = document.Root;
 				Guid guid = GGG.A();
 				// Ids are freshly generated on every read, so the same file gives different ids
 				// each time it is read.
@@ -475,7 +475,7 @@ namespace A
 				registration.signVersion = root.I(DOE.A(31534), string.Empty);
 				registration.signVersionNumber = root.C(DOE.A(34305), EOE.bpm(19732));
 				registration.clientVersion = root.C(DOE.A(34326), EOE.bpm(19736));
-				IEnumerator enumerator = ZBG.A(root.A);
+				IEnumerator enumerator = ZBG.A(root.Children);
 				IDisposable disposable;
 				try
 				{
@@ -490,9 +490,9 @@ namespace A
 							MailboxEntry entry = new MailboxEntry(text, dateTime, dateTime2);
 							guid = GGG.A();
 							entry.id = ADG.A(ref guid, DOE.A(34393));
-							if (element.A)
+							if (element.HasChildren)
 							{
-								IEnumerator enumerator2 = ZBG.A(element.A);
+								IEnumerator enumerator2 = ZBG.A(element.Children);
 								try
 								{
 									while (KKF.A(enumerator2))
@@ -695,7 +695,7 @@ namespace A
 			{
 				throw CWF.A(DOE.A(34396));
 			}
-			if (KKE.brs(this.license.IB))
+			if (CommonUtilities.IsNullOrEmptyString(this.license.IB))
 			{
 				throw CWF.A(DOE.A(34467));
 			}

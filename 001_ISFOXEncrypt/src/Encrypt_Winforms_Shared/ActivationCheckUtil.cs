@@ -1,5 +1,7 @@
 using System;
 using System.Security.Cryptography;
+using A;
+using Encrypt.Crypto;
 
 namespace Encrypt_Winforms_Shared
 {
@@ -30,7 +32,7 @@ namespace Encrypt_Winforms_Shared
 			this.parameters = new ActivationCheckUtilParams(DefaultPublicExponent, keyParams.Random, keyParams.Strength, DefaultCertainty);
 		}
 
-		internal AsymmetricKeyPair GenerateKeyPair()
+		internal IS_FOX_Encrypt.SignatureKeyPair GenerateKeyPair()
 		{
 			BigInteger p, q, n, phi, pSub1, qSub1, d, temp;
 			// When the strength is odd, p takes the extra bit. For example, 2047 gives p 1024 bits
@@ -89,7 +91,7 @@ namespace Encrypt_Winforms_Shared
 			BigInteger dQ = d.Remainder(qSub1);
 			BigInteger qInv = q.ModInverse(p);
 
-			return new AsymmetricKeyPair(new RsaKeyParameters(false, n, e), new RsaPrivateCrtKeyParameters(n, e, d, p, q, dP, dQ, qInv));
+			return new IS_FOX_Encrypt.SignatureKeyPair(new RsaKeyParameters(false, n, e), new RsaPrivateCrtKeyParameters(n, e, d, p, q, dP, dQ, qInv));
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Security.Cryptography;
+using A;
 
 namespace Encrypt_Winforms_Shared
 {

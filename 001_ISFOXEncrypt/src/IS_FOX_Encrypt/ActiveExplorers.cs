@@ -4,6 +4,7 @@ namespace IS_FOX_Encrypt
     using System.Collections.Generic;
     using A;
     using ElreBex.Encrypt;
+    using TemplateApproach = IS_FOX_Encrypt.Logger;
 
     /// <summary>
     /// Tracks open explorer wrappers, keyed by the wrapper's hash code. Entries leave when their

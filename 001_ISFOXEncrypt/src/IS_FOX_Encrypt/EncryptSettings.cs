@@ -211,6 +211,11 @@ namespace IS_FOX_Encrypt
 
         // Utility
 
+        private static void SetRadioButtonHighEncryption(IEncryptSettingsView view, PolicyOptions.ZipDefaultEncryption encryption)
+        {
+            view.RadioEncryptionButton = encryption;
+        }
+
         private void buttonOK_Click(object sender, EventArgs e)
         {
             // This handler is wired to the Cancel button's Click, not to OK. It closes without
@@ -242,19 +247,19 @@ namespace IS_FOX_Encrypt
 
         private void pictureBox1_MouseEnter(object sender, EventArgs e)
         {
-            this.pictureBox1.Image = Properties.Resources.infohl;
+            this.pictureBox1.Image = global::A.Resources.infohl;
         }
 
         private void pictureBox1_MouseLeave(object sender, EventArgs e)
         {
-            this.pictureBox1.Image = Properties.Resources.info;
+            this.pictureBox1.Image = global::A.Resources.info;
         }
 
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
         {
             // MouseUp also restores the normal image, so the highlight does not stick after a
             // click.
-            this.pictureBox1.Image = Properties.Resources.info;
+            this.pictureBox1.Image = global::A.Resources.info;
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)

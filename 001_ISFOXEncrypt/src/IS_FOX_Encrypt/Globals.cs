@@ -50,7 +50,7 @@ namespace IS_FOX_Encrypt
             }
         }
 
-        internal static TIE Ribbons
+        internal static ThisRibbonCollection Ribbons
         {
             get
             {
@@ -58,7 +58,7 @@ namespace IS_FOX_Encrypt
                 // read.
                 if (mo == null)
                 {
-                    mo = new TIE(factory.GetRibbonFactory());
+                    mo = new ThisRibbonCollection(factory.GetRibbonFactory());
                 }
                 return mo;
             }

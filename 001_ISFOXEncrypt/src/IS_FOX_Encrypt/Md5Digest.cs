@@ -1,3 +1,5 @@
+using A;
+
 namespace IS_FOX_Encrypt
 {
 	/// <summary>

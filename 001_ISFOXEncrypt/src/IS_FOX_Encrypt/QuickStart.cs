@@ -47,7 +47,7 @@ namespace IS_FOX_Encrypt
 
         private static string GetLanguageName()
         {
-            return MGF.A(ACF.A(NGF.A(OGF.A(SIE.A))));
+            return MGF.A(ACF.A(NGF.A(OGF.A(Globals.ThisAddIn))));
         }
 
         public void ZeigePdfReaderNichtGefunden()

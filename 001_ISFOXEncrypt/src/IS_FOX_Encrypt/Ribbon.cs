@@ -24,6 +24,7 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Exception = System.Exception;
+using LogHelper = IS_FOX_Encrypt.Logger;
 
 namespace IS_FOX_Encrypt
 {
@@ -354,12 +355,14 @@ namespace IS_FOX_Encrypt
     }
 
     /// <summary>
-    /// The control context must be an Inspector. An Explorer context makes the cast throw. Items
+    /// The control context is an Inspector, or an Explorer whose one selected item is used. Items
     /// that are not mail, such as appointments, give null, and callers must allow for that. A using
     /// block on a null wrapper is legal and simply skips Dispose.
     /// </summary>
     private ComReleaseWrapper<MailItem> GetActiveMailItem(IRibbonControl control)
     {
+      if (control.Context is Explorer)
+        return Ribbon.GetSelectedMailItem((Explorer) control.Context);
       using (ComReleaseWrapper<Inspector> rawObject = ((Inspector) control.Context).WithComCleanup<Inspector>())
       {
         // CurrentItem is fetched twice. The first reference is only used for the type test and is

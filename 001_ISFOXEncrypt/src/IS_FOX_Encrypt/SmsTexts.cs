@@ -153,7 +153,7 @@ namespace IS_FOX_Encrypt
 					JPE.A(this.components);
 				}
 			}
-			IPE.A(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

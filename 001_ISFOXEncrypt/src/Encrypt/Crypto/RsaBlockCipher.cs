@@ -37,12 +37,12 @@ namespace Encrypt.Crypto
             return engine.ConvertOutput(engine.ProcessValue(engine.ConvertInput(input, offset, length)));
         }
 
-        internal static OKE GenerateKeyPair(
+        internal static IS_FOX_Encrypt.SignatureKeyPair GenerateKeyPair(
             int strength)
         {
-            RKE generator = new RKE();
-            generator.A(new SKE(XUF.A(), strength));
-            OKE keyPair = generator.A();
+            Encrypt_Winforms_Shared.ActivationCheckUtil generator = new Encrypt_Winforms_Shared.ActivationCheckUtil();
+            generator.Init(new Encrypt_Winforms_Shared.KeyGenerationParams(XUF.A(), strength));
+            IS_FOX_Encrypt.SignatureKeyPair keyPair = generator.GenerateKeyPair();
             return keyPair;
         }
 

@@ -26,7 +26,7 @@ namespace Encrypt.Crypto
         {
             key = (RsaKeyParameters)param;
             this.forEncryption = forEncryption;
-            bitSize = key.Modulus.B;
+            bitSize = key.Modulus.BitLength;
         }
 
         /**
@@ -59,7 +59,7 @@ namespace Encrypt.Crypto
             return (bitSize - 1) / 8;
         }
 
-        internal EJE ConvertInput(byte[] input, int offset, int length)
+        internal BigInteger ConvertInput(byte[] input, int offset, int length)
         {
             byte[] data;
             if ((offset != 0) || (length != input.Length))
@@ -72,13 +72,13 @@ namespace Encrypt.Crypto
                 data = input;
             }
 
-            EJE val = new EJE(1, data);
+            BigInteger val = new BigInteger(1, data);
             return val;
         }
 
-        internal byte[] ConvertOutput(EJE val)
+        internal byte[] ConvertOutput(BigInteger val)
         {
-            byte[] output = val.bpb();
+            byte[] output = val.ToByteArrayUnsigned();
             if (forEncryption)
             {
                 int i = GetOutputBlockSize();
@@ -93,37 +93,37 @@ namespace Encrypt.Crypto
             return output;
         }
 
-        internal EJE ProcessValue(EJE val)
+        internal BigInteger ProcessValue(BigInteger val)
         {
             if (key is RsaPrivateCrtKeyParameters privRSA)
             {
-                EJE p = privRSA.P;
-                EJE q = privRSA.Q;
-                EJE dP = privRSA.DP;
-                EJE dQ = privRSA.DQ;
-                EJE qInv = privRSA.QInv;
+                BigInteger p = privRSA.P;
+                BigInteger q = privRSA.Q;
+                BigInteger dP = privRSA.DP;
+                BigInteger dQ = privRSA.DQ;
+                BigInteger qInv = privRSA.QInv;
 
-                EJE mP, mQ, h, m;
+                BigInteger mP, mQ, h, m;
 
                 // mP = ((input Mod p) ^ dP)) Mod p
-                mP = (val.T(p)).D(dP, p);
+                mP = (val.Remainder(p)).ModPow(dP, p);
 
                 // mQ = ((input Mod q) ^ dQ)) Mod q
-                mQ = (val.T(q)).D(dQ, q);
+                mQ = (val.Remainder(q)).ModPow(dQ, q);
 
                 // h = qInv * (mP - mQ) Mod p
-                h = mP.V(mQ);
-                h = h.R(qInv);
-                h = h.M(p);
+                h = mP.Subtract(mQ);
+                h = h.Multiply(qInv);
+                h = h.Mod(p);
 
                 // m = h * q + mQ
-                m = h.R(q);
-                m = m.A(mQ);
+                m = h.Multiply(q);
+                m = m.Add(mQ);
 
                 return m;
             }
 
-            return val.D(key.Exponent, key.Modulus);
+            return val.ModPow(key.Exponent, key.Modulus);
         }
     }
 }

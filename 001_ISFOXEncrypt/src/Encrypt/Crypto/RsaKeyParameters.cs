@@ -3,21 +3,21 @@ using A;
 
 namespace Encrypt.Crypto
 {
-    internal class RsaKeyParameters : QKE
+    internal class RsaKeyParameters : IS_FOX_Encrypt.SignatureKey
     {
-        internal readonly EJE modulus;
-        internal readonly EJE exponent;
+        internal readonly BigInteger modulus;
+        internal readonly BigInteger exponent;
 
-        internal RsaKeyParameters(bool forSigning, EJE n, EJE e)
+        internal RsaKeyParameters(bool forSigning, BigInteger n, BigInteger e)
             : base(forSigning)
         {
             modulus = n;
             exponent = e;
         }
 
-        internal EJE Modulus => modulus;
+        internal BigInteger Modulus => modulus;
 
-        internal EJE Exponent => exponent;
+        internal BigInteger Exponent => exponent;
 
         internal static int WriteLengthPrefixed(byte[] value, byte[] target, int offset)
         {
@@ -44,7 +44,7 @@ namespace Encrypt.Crypto
             int offset = 3;
             byte[] m = ReadLengthPrefixed(keyBytes, ref offset);
             byte[] l = ReadLengthPrefixed(keyBytes, ref offset);
-            return new RsaKeyParameters(false, new EJE(1, m), new EJE(1, l));
+            return new RsaKeyParameters(false, new BigInteger(1, m), new BigInteger(1, l));
         }
     }
 }

@@ -5,14 +5,14 @@ namespace Encrypt.Crypto
 {
     internal class RsaPrivateCrtKeyParameters : RsaKeyParameters
     {
-        private readonly EJE publicExponent;
-        private readonly EJE p;
-        private readonly EJE q;
-        private readonly EJE dP;
-        private readonly EJE dQ;
-        private readonly EJE qInv;
+        private readonly BigInteger publicExponent;
+        private readonly BigInteger p;
+        private readonly BigInteger q;
+        private readonly BigInteger dP;
+        private readonly BigInteger dQ;
+        private readonly BigInteger qInv;
 
-        internal RsaPrivateCrtKeyParameters(EJE modulus, EJE publicExponent, EJE privateExponent, EJE p, EJE q, EJE dP, EJE dQ, EJE qInv)
+        internal RsaPrivateCrtKeyParameters(BigInteger modulus, BigInteger publicExponent, BigInteger privateExponent, BigInteger p, BigInteger q, BigInteger dP, BigInteger dQ, BigInteger qInv)
             : base(true, modulus, privateExponent)
         {
             this.publicExponent = publicExponent;
@@ -23,33 +23,33 @@ namespace Encrypt.Crypto
             this.qInv = qInv;
         }
 
-        internal EJE PublicExponent => publicExponent;
+        internal BigInteger PublicExponent => publicExponent;
 
-        internal EJE P => p;
+        internal BigInteger P => p;
 
-        internal EJE Q => q;
+        internal BigInteger Q => q;
 
-        internal EJE DP => dP;
+        internal BigInteger DP => dP;
 
-        internal EJE DQ => dQ;
+        internal BigInteger DQ => dQ;
 
-        internal EJE QInv => qInv;
+        internal BigInteger QInv => qInv;
 
         internal byte[] ToBytes()
         {
-            byte[] modulusBytes = modulus.bpb();
-            byte[] exponentBytes = exponent.bpb();
-            byte[] publicExponentBytes = publicExponent.bpb();
-            byte[] pBytes = p.bpb();
-            byte[] qBytes = q.bpb();
-            byte[] dPBytes = dP.bpb();
-            byte[] dQBytes = dQ.bpb();
-            byte[] qInvBytes = qInv.bpb();
+            byte[] modulusBytes = modulus.ToByteArrayUnsigned();
+            byte[] exponentBytes = exponent.ToByteArrayUnsigned();
+            byte[] publicExponentBytes = publicExponent.ToByteArrayUnsigned();
+            byte[] pBytes = p.ToByteArrayUnsigned();
+            byte[] qBytes = q.ToByteArrayUnsigned();
+            byte[] dPBytes = dP.ToByteArrayUnsigned();
+            byte[] dQBytes = dQ.ToByteArrayUnsigned();
+            byte[] qInvBytes = qInv.ToByteArrayUnsigned();
 
             byte[] result = new byte[19 + modulusBytes.Length + exponentBytes.Length + publicExponentBytes.Length + pBytes.Length
                 + qBytes.Length + dPBytes.Length + dQBytes.Length + qInvBytes.Length];
             result[0] = 1;
-            byte[] bitLength = BitConverter.GetBytes((short)q.B);
+            byte[] bitLength = BitConverter.GetBytes((short)q.BitLength);
             bitLength.CopyTo(result, 1);
 
             int offset = 3;
@@ -66,12 +66,12 @@ namespace Encrypt.Crypto
 
         internal byte[] ToPublicBytes()
         {
-            byte[] modulusBytes = modulus.bpb();
-            byte[] exponentBytes = exponent.bpb();
+            byte[] modulusBytes = modulus.ToByteArrayUnsigned();
+            byte[] exponentBytes = exponent.ToByteArrayUnsigned();
 
             byte[] result = new byte[modulusBytes.Length + exponentBytes.Length + 7];
             result[0] = 0;
-            byte[] bitLength = BitConverter.GetBytes((short)q.B);
+            byte[] bitLength = BitConverter.GetBytes((short)q.BitLength);
             bitLength.CopyTo(result, 1);
 
             int offset = 3;
@@ -93,14 +93,14 @@ namespace Encrypt.Crypto
             byte[] qInvBytes = ReadLengthPrefixed(keyBytes, ref offset);
 
             return new RsaPrivateCrtKeyParameters(
-                new EJE(1, modulusBytes),
-                new EJE(1, publicExponentBytes),
-                new EJE(1, privateExponentBytes),
-                new EJE(1, pBytes),
-                new EJE(1, qBytes),
-                new EJE(1, dPBytes),
-                new EJE(1, dQBytes),
-                new EJE(1, qInvBytes));
+                new BigInteger(1, modulusBytes),
+                new BigInteger(1, publicExponentBytes),
+                new BigInteger(1, privateExponentBytes),
+                new BigInteger(1, pBytes),
+                new BigInteger(1, qBytes),
+                new BigInteger(1, dPBytes),
+                new BigInteger(1, dQBytes),
+                new BigInteger(1, qInvBytes));
         }
 
         private static int ReadInt32LittleEndian(byte[] data, int offset)
@@ -180,14 +180,14 @@ namespace Encrypt.Crypto
                 }
 
                 return new RsaPrivateCrtKeyParameters(
-                    new EJE(1, modulusBytes),
-                    new EJE(1, publicExponentBytes),
-                    new EJE(1, privateExponentBytes),
-                    new EJE(1, pBytes),
-                    new EJE(1, qBytes),
-                    new EJE(1, dPBytes),
-                    new EJE(1, dQBytes),
-                    new EJE(1, qInvBytes));
+                    new BigInteger(1, modulusBytes),
+                    new BigInteger(1, publicExponentBytes),
+                    new BigInteger(1, privateExponentBytes),
+                    new BigInteger(1, pBytes),
+                    new BigInteger(1, qBytes),
+                    new BigInteger(1, dPBytes),
+                    new BigInteger(1, dQBytes),
+                    new BigInteger(1, qInvBytes));
             }
             catch (Exception ex)
             {

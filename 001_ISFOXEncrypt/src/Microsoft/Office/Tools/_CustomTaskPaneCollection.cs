@@ -1,6 +1,7 @@
 namespace Microsoft.Office.Tools
 {
     using Microsoft.Office.Tools.Ribbon;
+    using Microsoft.VisualStudio.Tools.Applications.Runtime;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -12,7 +13,7 @@ namespace Microsoft.Office.Tools
     /// As an IUnknown interface, method order fixes the call slots, so do not reorder or insert
     /// methods.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("857D6117-1E7B-422B-A9E3-F907304C709A"),
+    [ComImport, Guid("857D6117-1E7B-422B-A9E3-F907304C709A"),
      InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface Factory
     {
@@ -21,7 +22,7 @@ namespace Microsoft.Office.Tools
             IHostItemProvider hostItemProvider, string primaryCookie, string identifier, object containerComponent);
     }
 
-    [ComImport, TypeIdentifier, Guid("c3a84bf1-e95b-4d23-952d-59e35673958e"),
+    [ComImport, Guid("c3a84bf1-e95b-4d23-952d-59e35673958e"),
      DefaultMember("Item")]
     public interface CustomTaskPaneCollection : IEnumerable<CustomTaskPane>, IEnumerable, IDisposable
     {

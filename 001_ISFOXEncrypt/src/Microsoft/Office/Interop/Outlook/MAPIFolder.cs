@@ -4,7 +4,7 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, TypeIdentifier, Guid("00063006-0000-0000-C000-000000000046")]
+    [ComImport, Guid("00063006-0000-0000-C000-000000000046")]
     public interface MAPIFolder
     {
         [DispId(0x3100)]
@@ -30,6 +30,17 @@ namespace Microsoft.Office.Interop.Outlook
             [DispId(0x3001)]
             [MethodImpl(MethodImplOptions.InternalCall)]
             set;
+        }
+
+        /// <summary>
+        /// Identifies the store (mailbox or PST) that holds the folder. Compare as exact strings.
+        /// </summary>
+        [DispId(0x3108)]
+        string StoreID
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3108)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
         }
     }
 }

@@ -7,8 +7,7 @@ namespace Microsoft.Office.Interop.Outlook
     /// <summary>
     /// Casts of Outlook objects resolve by this GUID, so it must match Outlook's interface.
     /// </summary>
-    [ComImport, Guid("00063045-0000-0000-C000-000000000046"),
-     TypeIdentifier]
+    [ComImport, Guid("00063045-0000-0000-C000-000000000046")]
     public interface Recipient
     {
         [DispId(0x79)]
@@ -22,6 +21,14 @@ namespace Microsoft.Office.Interop.Outlook
             [param: In, MarshalAs(UnmanagedType.Interface)]
             [MethodImpl(MethodImplOptions.InternalCall), DispId(0x79)]
             set;
+        }
+
+        [DispId(0x3003)]
+        string Address
+        {
+            [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3003)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
         }
 
         [DispId(0x3001)]

@@ -6,7 +6,7 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, TypeIdentifier, Guid("0006303B-0000-0000-C000-000000000046"),
+    [ComImport, Guid("0006303B-0000-0000-C000-000000000046"),
      DefaultMember("Item")]
     public interface Recipients : IEnumerable
     {

@@ -4,8 +4,7 @@ namespace Microsoft.Office.Interop.Outlook
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("00063087-0000-0000-C000-000000000046"),
-     TypeIdentifier]
+    [ComImport, Guid("00063087-0000-0000-C000-000000000046")]
     public interface Selection : IEnumerable
     {
         [DispId(0x50)]

@@ -1,0 +1,10 @@
+namespace ElreBex.Encrypt.DbAccessLayer
+{
+    public class CrypterFactory
+    {
+        public RijndaelManagedCrypter CreateRijndaelManagedCrypter()
+        {
+            return new RijndaelManagedCrypter();
+        }
+    }
+}

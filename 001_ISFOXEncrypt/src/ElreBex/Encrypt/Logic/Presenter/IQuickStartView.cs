@@ -1,0 +1,9 @@
+namespace ElreBex.Encrypt.Logic.Presenter
+{
+    public interface IQuickStartView
+    {
+        void ZeigePdfReaderNichtGefunden();
+
+        void ZeigeHilfeDateiNichtGefunden(string quickStartDatei);
+    }
+}

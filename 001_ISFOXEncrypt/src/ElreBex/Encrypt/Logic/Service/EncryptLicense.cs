@@ -1,0 +1,94 @@
+namespace ElreBex.Encrypt.Logic.Service
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// One licence record of the local licence store: its code, kind, expiry and the addresses it
+    /// covers. A licence without a record (new EncryptLicense()) has no expiry date in the future
+    /// and so is not valid.
+    /// </summary>
+    public partial class EncryptLicense
+    {
+        public EncryptLicense()
+        {
+            this.LicensedSmtpAddresses = new List<string>();
+        }
+
+        public string LicenseCode { get; set; }
+
+        public LicenseVersionType LicenseType { get; set; }
+
+        /// <summary>
+        /// The address the licence is bound to (the owner's address).
+        /// </summary>
+        public string AssociatedSmtpAddress { get; set; }
+
+        /// <summary>
+        /// The addresses the licence is used for.
+        /// </summary>
+        public List<string> LicensedSmtpAddresses { get; set; }
+
+        public bool IsValid()
+        {
+            return this.ExpiryDate.Date >= DateTime.Today;
+        }
+
+        public bool IsLicenseType(LicenseVersionType licenseVersionType)
+        {
+            return this.LicenseType == licenseVersionType;
+        }
+
+        public bool IsMulti()
+        {
+            return this.IsLicenseType(LicenseVersionType.Multi);
+        }
+
+        public bool HasDemoLicense()
+        {
+            return this.IsLicenseType(LicenseVersionType.Demo);
+        }
+
+        public bool IsBasic()
+        {
+            return this.IsLicenseType(LicenseVersionType.Basic);
+        }
+
+        public bool IsPrivateLicense()
+        {
+            return this.IsLicenseType(LicenseVersionType.Private);
+        }
+
+        /// <summary>
+        /// A multi or enterprise licence may license further addresses.
+        /// </summary>
+        public bool HasFullAccessLicense()
+        {
+            return this.IsMulti() || this.IsLicenseType(LicenseVersionType.Enterprise);
+        }
+
+        /// <summary>
+        /// Whole days until the licence expires; 0 from the expiry day on.
+        /// </summary>
+        public int DaysOfTrial
+        {
+            get { return Math.Max(0, (this.ExpiryDate.Date - DateTime.Today).Days); }
+        }
+
+        /// <summary>
+        /// Without a valid, bought licence the "buy now" texts are shown.
+        /// </summary>
+        public bool HasBuyNowLabels()
+        {
+            return !this.IsValid() || this.HasDemoLicense() || this.IsBasic();
+        }
+
+        /// <summary>
+        /// Software updates need a valid, bought licence.
+        /// </summary>
+        public bool IsSoftwareUpdateDisabled()
+        {
+            return !this.IsValid() || this.HasDemoLicense();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace IS_FOX_Encrypt
+{
+    /// <summary>
+    /// The backing fields of Globals.
+    /// </summary>
+    internal sealed partial class Globals
+    {
+        private static ThisAddIn A;
+        private static ThisRibbonCollection mo;
+        private static StepChainDialog stepChainDialog;
+
+        internal static StepChainDialog StepChainDialog
+        {
+            get
+            {
+                if (stepChainDialog == null)
+                {
+                    stepChainDialog = new StepChainDialog();
+                }
+
+                return stepChainDialog;
+            }
+        }
+    }
+}

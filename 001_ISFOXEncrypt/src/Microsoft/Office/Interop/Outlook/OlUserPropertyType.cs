@@ -1,0 +1,9 @@
+namespace Microsoft.Office.Interop.Outlook
+{
+    using System.Runtime.InteropServices;
+
+    public enum OlUserPropertyType
+    {
+        olText = 1
+    }
+}

@@ -1,0 +1,65 @@
+namespace IS_FOX_Encrypt.Tests
+{
+    using System.Reflection;
+    using System.Xml.Linq;
+    using MAPIConcubine;
+    using OutlookHost;
+    using Xunit;
+
+    /// <summary>
+    /// The add-in loaded once into a host Outlook, as VSTO does once per Outlook process (Globals
+    /// takes ThisAddIn and Factory only once). Tests that need the loaded add-in use this one.
+    /// </summary>
+    public static class LoadedAddIn
+    {
+        private static readonly object Gate = new object();
+        private static HostAddIn _addIn;
+
+        public static HostApplication Application { get; } = new HostApplication("test@example.com");
+
+        public static HostAddIn Get()
+        {
+            lock (Gate)
+            {
+                if (_addIn == null)
+                {
+                    Application.Explorers.Add(new HostExplorer(
+                        Application.Session.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderInbox)));
+                    _addIn = HostAddIn.Load(Assembly.Load("IS_FOX_Encrypt"), Application);
+                }
+
+                return _addIn;
+            }
+        }
+    }
+
+    public class HostTests
+    {
+        [Fact]
+        public void Fabric_OpensMapiSession_AndClosesItOnDispose()
+        {
+            var before = Module1.OpenSessions;
+            using (new Fabric())
+            {
+                Assert.Equal(before + 1, Module1.OpenSessions);
+            }
+
+            Assert.Equal(before, Module1.OpenSessions);
+        }
+
+        [Fact]
+        public void Host_LoadsAddIn_AndServesRibbonXmlForTheThreeOutlookIds()
+        {
+            var addIn = LoadedAddIn.Get();
+
+            foreach (var id in HostAddIn.RibbonIds.Values)
+            {
+                var xml = addIn.Ribbon.GetCustomUI(id);
+                Assert.False(string.IsNullOrEmpty(xml), id);
+                Assert.Equal("customUI", XDocument.Parse(xml).Root.Name.LocalName);
+            }
+
+            Assert.Equal(string.Empty, addIn.Ribbon.GetCustomUI("Microsoft.Outlook.Appointment"));
+        }
+    }
+}
