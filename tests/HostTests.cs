@@ -8,7 +8,8 @@ namespace IS_FOX_Encrypt.Tests
 
     /// <summary>
     /// The add-in loaded once into a host Outlook, as VSTO does once per Outlook process (Globals
-    /// takes ThisAddIn and Factory only once). Tests that need the loaded add-in use this one.
+    /// takes ThisAddIn and Factory only once). Tests that need the loaded add-in use this one. Windows
+    /// opened during start-up are closed after 0.5 s.
     /// </summary>
     public static class LoadedAddIn
     {
@@ -25,7 +26,11 @@ namespace IS_FOX_Encrypt.Tests
                 {
                     Application.Explorers.Add(new HostExplorer(
                         Application.Session.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderInbox)));
-                    _addIn = HostAddIn.Load(Assembly.Load("IS_FOX_Encrypt"), Application);
+                    using (HostDialogs.CloseAfter(500))
+                    {
+                        _addIn = HostAddIn.Load(Assembly.Load("IS_FOX_Encrypt"), Application);
+                        HostAddIn.Pump(500);
+                    }
                 }
 
                 return _addIn;

@@ -7,9 +7,11 @@ namespace OutlookHost
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.Linq;
     using System.Reflection;
     using System.Runtime.ExceptionServices;
+    using System.Threading;
     using System.Xml.Linq;
     using Microsoft.Office.Core;
     using Microsoft.Office.Tools;
@@ -183,6 +185,21 @@ namespace OutlookHost
                 ExceptionDispatchInfo.Capture(e.InnerException).Throw();
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Lets Outlook's message loop run for a while so that posted work (e.g. a background
+        /// worker's completion) reaches the add-in.
+        /// </summary>
+        public static void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            do
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            while (watch.ElapsedMilliseconds < milliseconds);
         }
 
         /// <summary>

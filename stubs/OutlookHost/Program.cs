@@ -62,7 +62,7 @@ namespace OutlookHost
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             if (closeDialogs >= 0)
             {
-                CloseDialogsAfter(closeDialogs);
+                HostDialogs.CloseAfter(closeDialogs);
             }
 
             var application = new HostApplication(accounts.ToArray());
@@ -103,7 +103,7 @@ namespace OutlookHost
             }
 
             var addIn = HostAddIn.Load(Assembly.Load("IS_FOX_Encrypt"), application);
-            Pump(wait);
+            HostAddIn.Pump(wait);
             Console.WriteLine("add-in loaded: " + addIn.AddIn.GetType().FullName);
             foreach (var id in HostAddIn.RibbonIds.Values)
             {
@@ -129,13 +129,13 @@ namespace OutlookHost
                     Console.WriteLine(call + " -> " + e.GetType().Name + ": " + e.Message);
                 }
 
-                Pump(wait);
+                HostAddIn.Pump(wait);
             }
 
             if (send)
             {
                 mail.Send();
-                Pump(wait);
+                HostAddIn.Pump(wait);
             }
 
             Console.WriteLine("mail:");
@@ -165,54 +165,6 @@ namespace OutlookHost
             }
 
             return result?.ToString() ?? "null";
-        }
-
-        /// <summary>
-        /// Lets Outlook's message loop run for a while so that posted work (e.g. a background
-        /// worker's completion) reaches the add-in.
-        /// </summary>
-        private static void Pump(int milliseconds)
-        {
-            var watch = Stopwatch.StartNew();
-            do
-            {
-                System.Windows.Forms.Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            while (watch.ElapsedMilliseconds < milliseconds);
-        }
-
-        /// <summary>
-        /// Closes every window the add-in opens once it has been open for the given time, so that
-        /// scripted runs do not wait for a user.
-        /// </summary>
-        private static void CloseDialogsAfter(int milliseconds)
-        {
-            var seen = new Dictionary<Form, Stopwatch>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!form.Visible)
-                    {
-                        continue;
-                    }
-
-                    Stopwatch shown;
-                    if (!seen.TryGetValue(form, out shown))
-                    {
-                        seen[form] = Stopwatch.StartNew();
-                    }
-                    else if (shown.ElapsedMilliseconds >= milliseconds)
-                    {
-                        Console.WriteLine("closing window: " + form.GetType().Name + " \"" + form.Text + "\"");
-                        seen.Remove(form);
-                        form.Close();
-                    }
-                }
-            };
-            timer.Start();
         }
     }
 }

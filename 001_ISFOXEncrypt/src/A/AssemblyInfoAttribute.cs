@@ -97,7 +97,7 @@ namespace A
                     // The cast relies on the version check above. An _activeLicense of any other
                     // type would throw InvalidCastException here.
                     QJE license = (QJE)this._activeLicense;
-                    info = JRE.A(info, MRE.A(), DOE.A(1367), KRE.A(LRE.A(), (object)(QRE.A(this._activeLicense) ? license.QB : license.RB), (object)license.QB));
+                    info = JRE.A(info, MRE.A(), DOE.A(1367), KRE.A(LRE.A(), (object)(QRE.A(this._activeLicense) ? license.MaxMailboxes : license.UsedMailboxes), (object)license.MaxMailboxes));
                 }
                 else if (PRE.A(this._activeLicense, (LicenseVersionType)EOE.A(344)))
                 {

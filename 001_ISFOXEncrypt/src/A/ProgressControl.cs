@@ -43,7 +43,7 @@ namespace A
 			{
 				JPE.A(this.components);
 			}
-			DFG.A(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

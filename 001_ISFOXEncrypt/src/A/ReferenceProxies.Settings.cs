@@ -341,6 +341,8 @@ namespace A
     internal static class KPE
     {
         internal static void A(Control control) { control.PerformLayout(); }
+
+        internal static void B(Control control) { control.PerformLayout(); }
     }
 
     internal static class KQE
@@ -366,6 +368,8 @@ namespace A
     internal static class LPE
     {
         internal static void A(Control control, bool performLayout) { control.ResumeLayout(performLayout); }
+
+        internal static void B(Control control, bool performLayout) { control.ResumeLayout(performLayout); }
     }
 
     internal static class LXE
@@ -603,6 +607,8 @@ namespace A
     internal static class RQE
     {
         internal static void A(Control control) { control.SuspendLayout(); }
+
+        internal static void B(Control control) { control.SuspendLayout(); }
     }
 
     internal static class RTE
@@ -758,6 +764,8 @@ namespace A
     internal static class VPE
     {
         internal static Control.ControlCollection A(Control control) { return control.Controls; }
+
+        internal static Control.ControlCollection B(Control control) { return control.Controls; }
     }
 
     internal static class VQE

@@ -153,9 +153,9 @@ namespace A
         internal bool CheckDates()
         {
             this.EnsureLoaded();
-            // A true result makes IsFrozen false. That happens when VB is false or when either
+            // A true result makes IsFrozen false. That happens when the licence is not valid or when either
             // stored date lies after now.
-            if (!this.data.VB)
+            if (!this.data.IsValid())
             {
                 return true;
             }

@@ -624,7 +624,7 @@ namespace A
 				this.license = value;
 				if (this.license != null)
 				{
-					long hb = this.license.HB;
+					long hb = this.license.SerialNumber;
 					this.personEmail = JGG.A(ref hb);
 					return;
 				}
@@ -729,7 +729,7 @@ namespace A
 				text,
 				this.license.hh
 			};
-			string text2 = this.license.HB(DOE.A(34585), array, array2);
+			string text2 = this.license.QueryServer(DOE.A(34585), array, array2);
 			int num = CDF.A(text2);
 			if (num != data.Length)
 			{

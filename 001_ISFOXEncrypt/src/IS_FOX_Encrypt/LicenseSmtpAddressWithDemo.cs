@@ -1,7 +1,7 @@
 namespace IS_FOX_Encrypt {
-    using HvS.Encrypt.Logic.Service;
-    using HvS.Encrypt.Logic.Shared;
-    using HvS.Shared.Data;
+    using ElreBex.Encrypt.Logic.Service;
+    using ElreBex.Encrypt.Logic.Shared;
+    using ElreBex.Shared.Data;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
@@ -22,9 +22,9 @@ namespace IS_FOX_Encrypt {
 
             this._licenseRepository.ChangeUsedSmtpAddresses(new List<string>() { this.SmtpAddress });
 
-            var result = HvsMessageBox.Show(
-               Resources.LICENSE_SUCCESSFULLY_APPLIED_RESTART_APPLICATION,
-               Resources.TITLE_INFORMATION,
+            var result = ElreBexMessageBox.Show(
+               LicenseWasSupplied.licensedAddressWasSuccessfullyAdded,
+               LicenseWasSupplied.TITLE_INFORMATION,
                MessageBoxButtons.OK,
                MessageBoxIcon.Information);
 

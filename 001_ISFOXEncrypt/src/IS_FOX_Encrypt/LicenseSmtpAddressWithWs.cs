@@ -1,7 +1,7 @@
 namespace IS_FOX_Encrypt {
-    using HvS.Encrypt.Logic.Service;
-    using HvS.Encrypt.Logic.Shared;
-    using HvS.Shared.Data;
+    using ElreBex.Encrypt.Logic.Service;
+    using ElreBex.Encrypt.Logic.Shared;
+    using ElreBex.Shared.Data;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
@@ -20,25 +20,25 @@ namespace IS_FOX_Encrypt {
             this.SmtpAddress = this.ddlPostfach.SelectedItem as string;
             var encryptLicense = this._licenseRepository.GetLicense();
 
-            if (!encryptLicense.Valid) {
-                Help.ShowHelpPage(Resources.OF15_35252);
-                HvsMessageBox.Show(
-                    Resources.COULD_NOT_VALIDATE_LICENSE,
-                    Resources.TEST_OF_LICENSE_FAILED,
+            if (!encryptLicense.IsValid()) {
+                ProcessStarter.Start(ResourceHelper.GetResourceValue("HelpUrlSafeZipExchange"));
+                ElreBexMessageBox.Show(
+                    LicenseWasSupplied.LicenseCheckError,
+                    LicenseWasSupplied.LicenseCheckErrorTitle,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
 
                 return;
             }
 
-            if (this.CheckMatchingLicense(encryptLicense.SmtpAddress)) {
+            if (this.CheckMatchingLicense(encryptLicense.AssociatedSmtpAddress)) {
                 if (!this._licenseRepository.IsWebServicesLicenseWithoutDemoLayer()) {
                     this._licenseRepository.ChangeUsedSmtpAddresses(new List<string>() { this.SmtpAddress });
                 }
 
-                var result = HvsMessageBox.Show(
-                    Resources.LICENSE_SUCCESSFULLY_APPLIED_RESTART_APPLICATION,
-                    Resources.TITLE_INFORMATION,
+                var result = ElreBexMessageBox.Show(
+                    LicenseWasSupplied.licensedAddressWasSuccessfullyAdded,
+                    LicenseWasSupplied.TITLE_INFORMATION,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
 

@@ -1,6 +1,6 @@
 namespace IS_FOX_Encrypt {
-    using HvS.Encrypt.Logic.Model;
-    using HvS.Encrypt.Logic.Shared;
+    using ElreBex.Encrypt.Logic.Model;
+    using ElreBex.Encrypt.Logic.Shared;
     using System;
     using System.Windows.Forms;
 
@@ -21,16 +21,16 @@ namespace IS_FOX_Encrypt {
                 case LicenseResult.HostInactive:
                 case LicenseResult.LicenseCorrupted:
                 case LicenseResult.MixedServerType:
-                    HvsMessageBox.Show(
+                    ElreBexMessageBox.Show(
                         StaticApplicationHelper.Instance.BuildMessageForLicenseFailureWindow(result),
-                        Resources.LICENSE_REQUIRED,
+                        LicenseWasSupplied.EnterLicenseHeader,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
                     break;
                 case LicenseResult.OldVersion:
-                    HvsMessageBox.Show(
-                        Resources.OLD_VERSION,
-                        Resources.LICENSE_REQUIRED,
+                    ElreBexMessageBox.Show(
+                        LicenseWasSupplied.OLD_VERSION,
+                        LicenseWasSupplied.EnterLicenseHeader,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
                     break;
@@ -45,23 +45,23 @@ namespace IS_FOX_Encrypt {
                         StaticApplicationHelper.Instance.BuildMessageForLicenseExpired(result));
                     break;
                 case LicenseResult.ReevaluationNeeded:
-                    HvsMessageBox.Show(
+                    ElreBexMessageBox.Show(
                         StaticApplicationHelper.Instance.BuildMessageForLicenseFailureWindow(result),
-                        Resources.LICENSE_REQUIRED,
+                        LicenseWasSupplied.EnterLicenseHeader,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
                     break;
                 case LicenseResult.Valid:
-                    HvsMessageBox.Show(
-                        Resources.COULD_NOT_VALIDATE_LICENSE,
-                        Resources.TEST_OF_LICENSE_FAILED,
+                    ElreBexMessageBox.Show(
+                        LicenseWasSupplied.LicenseCheckError,
+                        LicenseWasSupplied.LicenseCheckErrorTitle,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
                     break;
                 case LicenseResult.LicensedHostWasRenamed:
-                    HvsMessageBox.Show(
-                        Resources.LICENSED_HOST_NAME_DO_NOT_MATCH_HOST,
-                        Resources.WRONG_PC_NAME,
+                    ElreBexMessageBox.Show(
+                        LicenseWasSupplied.LICENSED_HOST_NAME_DO_NOT_MATCH_HOST,
+                        LicenseWasSupplied.WRONG_PC_NAME,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
                     break;

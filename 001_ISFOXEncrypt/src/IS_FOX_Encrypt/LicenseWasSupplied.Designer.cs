@@ -295,5 +295,47 @@ namespace IS_FOX_Encrypt
                 return ResourceManager.GetString("WsResultSmtpAddressNotValid", resourceCulture);
             }
         }
+        
+        internal static string TITLE_INFORMATION {
+            get {
+                return ResourceManager.GetString("TITLE_INFORMATION", resourceCulture);
+            }
+        }
+        
+        internal static string OLD_VERSION {
+            get {
+                return ResourceManager.GetString("OLD_VERSION", resourceCulture);
+            }
+        }
+        
+        internal static string LICENSED_HOST_NAME_DO_NOT_MATCH_HOST {
+            get {
+                return ResourceManager.GetString("LICENSED_HOST_NAME_DO_NOT_MATCH_HOST", resourceCulture);
+            }
+        }
+        
+        internal static string WRONG_PC_NAME {
+            get {
+                return ResourceManager.GetString("WRONG_PC_NAME", resourceCulture);
+            }
+        }
+        
+        internal static string cbActivation {
+            get {
+                return ResourceManager.GetString("cbActivation", resourceCulture);
+            }
+        }
+        
+        internal static string AutomaticActivation {
+            get {
+                return ResourceManager.GetString("AutomaticActivation", resourceCulture);
+            }
+        }
+        
+        internal static string UsedOfMax {
+            get {
+                return ResourceManager.GetString("UsedOfMax", resourceCulture);
+            }
+        }
     }
 }

@@ -94,6 +94,14 @@ namespace InfoToolOutlook
             set { this._licenseValidated = value; }
         }
 
+        /// <summary>
+        /// A message shown below the notice.
+        /// </summary>
+        public string InfoText
+        {
+            set { this.lbInfo.Text = value; }
+        }
+
         private void btLicenseKey_Click_1(object sender, EventArgs e)
         {
         }

@@ -6,6 +6,7 @@ namespace DalreTor.Outlook
 	using System.Drawing;
 	using System.IO;
 	using System.Windows.Forms;
+	using A;
 
 	internal partial class YKE : Form
 	{
@@ -202,7 +203,7 @@ namespace DalreTor.Outlook
 	    this.detailsPanel.Controls.Clear();
 	    int available;
 	    string text;
-	    ALE row;
+	    ProgressControl row;
 	    if (this.allowExpiry)
 	    {
 	      if (this.license.HasExpiry)
@@ -223,7 +224,7 @@ namespace DalreTor.Outlook
 	          totalDays = 1;
 	        }
 
-	        row = new ALE(text, daysLeft, totalDays);
+	        row = new ProgressControl(text, daysLeft, totalDays);
 	        this.detailsPanel.Controls.Add(row);
 	        row.Dock = DockStyle.Top;
 	      }
@@ -244,7 +245,7 @@ namespace DalreTor.Outlook
 	      }
 
 	      text = string.Format("{0} of {1} user licenses available", available, this.license.MaxUsers);
-	      row = new ALE(text, available, this.license.MaxUsers);
+	      row = new ProgressControl(text, available, this.license.MaxUsers);
 	      this.detailsPanel.Controls.Add(row);
 	      row.Dock = DockStyle.Top;
 	    }
@@ -264,7 +265,7 @@ namespace DalreTor.Outlook
 	      }
 
 	      text = string.Format("{0} of {1} mailbox licenses available", available, this.license.MaxMailboxes);
-	      row = new ALE(text, available, this.license.MaxMailboxes);
+	      row = new ProgressControl(text, available, this.license.MaxMailboxes);
 	      this.detailsPanel.Controls.Add(row);
 	      row.Dock = DockStyle.Top;
 	    }
@@ -282,7 +283,7 @@ namespace DalreTor.Outlook
 	      }
 
 	      text = string.Format("{0} of {1} domain licenses available", available, this.license.MaxDomains);
-	      row = new ALE(text, available, this.license.MaxDomains);
+	      row = new ProgressControl(text, available, this.license.MaxDomains);
 	      this.detailsPanel.Controls.Add(row);
 	      row.Dock = DockStyle.Top;
 	    }

@@ -67,7 +67,7 @@ namespace Encrypt.Crypto
         internal byte[] ToPublicBytes()
         {
             byte[] modulusBytes = modulus.ToByteArrayUnsigned();
-            byte[] exponentBytes = exponent.ToByteArrayUnsigned();
+            byte[] exponentBytes = publicExponent.ToByteArrayUnsigned();
 
             byte[] result = new byte[modulusBytes.Length + exponentBytes.Length + 7];
             result[0] = 0;
@@ -84,8 +84,8 @@ namespace Encrypt.Crypto
         {
             int offset = 3;
             byte[] modulusBytes = ReadLengthPrefixed(keyBytes, ref offset);
-            byte[] publicExponentBytes = ReadLengthPrefixed(keyBytes, ref offset);
             byte[] privateExponentBytes = ReadLengthPrefixed(keyBytes, ref offset);
+            byte[] publicExponentBytes = ReadLengthPrefixed(keyBytes, ref offset);
             byte[] pBytes = ReadLengthPrefixed(keyBytes, ref offset);
             byte[] qBytes = ReadLengthPrefixed(keyBytes, ref offset);
             byte[] dPBytes = ReadLengthPrefixed(keyBytes, ref offset);

@@ -7,7 +7,6 @@ using ElreBex.Shared.Data;
 using ElreBex.Encrypt.Logic.Shared;
 using ElreBex.Encrypt.Logic;
 using IS_FOX_Encrypt.Properties;
-using IS_FOX_Encrypt.Control;
 
 namespace IS_FOX_Encrypt.License
 {
@@ -62,7 +61,7 @@ namespace IS_FOX_Encrypt.License
 			if (!encryptLicense.IsValid())
 			{
 				Logger.Note("The license is not valid.");
-				var dlgResult = MessageBox.Show(Resources.Strings.licenseValid, Resources.Strings.licenseInfo, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				var dlgResult = MessageBox.Show(SettingsStrings.licenseValid, SettingsStrings.licenseInfo, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return false;
 			}
 			
@@ -77,7 +76,7 @@ namespace IS_FOX_Encrypt.License
 					// is shown the licensed addresses, but the method still returns true.
 					if (!this._smtpAddress.Address.ToLower().IsContainedIn(freeAddresses.Implode(1)))
 					{
-						var dlgResult = MessageBox.Show(String.Format(Resources.Strings.Multi_FreeAddress_already_used, freeAddresses.Implode(5)), "License", MessageBoxButtons.OK, MessageBoxIcon.Information);
+						var dlgResult = MessageBox.Show(String.Format(LicenseWasSupplied.txtSmptAddressAlreadyLicensed, freeAddresses.Implode(5)), "License", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 					return true;
 				}

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Telerik.OpenAccess;
 using ElreBex.Encrypt.DbAccessLayer;
 using ElreBex.Encrypt.Logic.Service;
 using ElreBex.Encrypt.Logic.Shared;
-using IS_FOX_Encrypt.Logic.GUI;
-using IS_FOX_Encrypt.Logic.Model;
-using IS_FOX_Encrypt.Logic.Presenter;
-using IS_FOX_Encrypt.Logic.Utility;
+using ElreBex.Encrypt.Logic.GUI;
+using ElreBex.Encrypt.Logic.Model;
+using ElreBex.Encrypt.Logic.Presenter;
+using ElreBex.Encrypt.Logic.Utility;
 
 namespace IS_FOX_Encrypt.License
 {
@@ -43,7 +42,7 @@ namespace IS_FOX_Encrypt.License
                     List<string> licenseCodesToRemove = new List<string>();
                     foreach (string licenseCode in licenseCodes)
                     {
-                        LicenseWsResult checkResult = licenseHandler.CheckLicense(string.Empty, false, licenseCode, license);
+                        LicenseWsResult checkResult = licenseHandler.CheckLicense(licenseCode, false, string.Empty, license);
                         switch (checkResult)
                         {
                             case LicenseWsResult.Success:

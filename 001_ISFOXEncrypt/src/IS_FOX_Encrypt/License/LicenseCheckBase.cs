@@ -12,7 +12,7 @@ namespace IS_FOX_Encrypt.License
         protected LicenseCheckBase()
         {
             PleaseWait = new PleaseWait();
-            PleaseWait.Text = StringsGui.LoadLicensePeriodsMessage;
+            PleaseWait.Text = EncryptApplication.Instance.GetResourceString(StringsGui.LoadLicensePeriodsMessage);
             this.PleaseWait.ProgressLabelText = EncryptApplication.Instance.GetResourceString(StringsGui.PleaseWaitConnectLicensingServers);
             this.PleaseWait.Cancelable = false;
         }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ElreBex.Encrypt.Logic.GUI;
@@ -5,8 +6,8 @@ using ElreBex.Encrypt.Logic.Model;
 using ElreBex.Encrypt.Logic.Presenter;
 using ElreBex.Encrypt.Logic.Service;
 using ElreBex.Encrypt.Logic.Shared;
-using IS_FOX_Encrypt.Logic.Presenter;
-using IS_FOX_Encrypt.Logic.Utility;
+using ElreBex.Encrypt.Logic.Utility;
+using LicenseServer;
 
 namespace IS_FOX_Encrypt.License
 {
@@ -39,7 +40,37 @@ namespace IS_FOX_Encrypt.License
 
         public LicenseWsResult CheckLicense(string licenseCode, bool forceConnect, string smtpAddress, EncryptLicense license)
         {
-            return LicenseWsResult.Error;
+            if (!forceConnect && !this.IsWsOnline())
+                return LicenseWsResult.Error;
+            return this.HandleResponse(this.licenseWebserviceAccessor.CheckLicense(licenseCode, smtpAddress), licenseCode, smtpAddress);
+        }
+
+        /// <summary>
+        /// Asks the licence server for a licence of the code for the address. An issued licence is
+        /// stored; a refusal is reported to the worker's progress (and so shown to the user).
+        /// </summary>
+        public LicenseWsResult NewLicenseCodeRequest(string licenseCode, bool forceConnect, string smtpAddress, EncryptLicense license)
+        {
+            if (!forceConnect && !this.IsWsOnline())
+                return LicenseWsResult.Error;
+            return this.HandleResponse(this.licenseWebserviceAccessor.RequestLicenseCode(licenseCode, smtpAddress), licenseCode, smtpAddress);
+        }
+
+        private LicenseWsResult HandleResponse(LicenseServerResponse response, string licenseCode, string smtpAddress)
+        {
+            if (!response.Accepted)
+            {
+                this.bw?.ReportProgress(0, new LicenseProgressChanged((LicenseResult)Enum.Parse(typeof(LicenseResult), response.Refusal), response.Message));
+                return LicenseWsResult.Error;
+            }
+            this.licenseRepository.AddLicense(new EncryptLicense
+            {
+                LicenseCode = licenseCode,
+                LicenseType = (LicenseVersionType)Enum.Parse(typeof(LicenseVersionType), response.LicenseType),
+                AssociatedSmtpAddress = smtpAddress,
+                ExpiryDate = response.ExpiryDate
+            });
+            return LicenseWsResult.Success;
         }
     }
 }

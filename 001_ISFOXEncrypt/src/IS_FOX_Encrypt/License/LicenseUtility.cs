@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using IS_FOX_Encrypt.Logic.Model;
+using ElreBex.Encrypt.Logic.Model;
 
 namespace IS_FOX_Encrypt.License
 {

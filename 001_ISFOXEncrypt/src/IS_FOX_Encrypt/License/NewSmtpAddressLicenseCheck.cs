@@ -28,7 +28,7 @@ namespace IS_FOX_Encrypt.License
             // bw_DoWork reads the address from this field, while the licence code reaches it only
             // as e.Argument.
             _smptAddress = smtpAddress;
-            return LicenseCheck(licenseCode, AppLogic.IsDebugMode);
+            return ThreadStart(licenseCode, AppLogic.IsDebugMode);
         }
 
         protected override void bw_DoWork(object sender, DoWorkEventArgs e)
@@ -40,7 +40,7 @@ namespace IS_FOX_Encrypt.License
                 using (var dbContext = Database.NewContext())
                 {
                     var existingLicense = LicenseRepository.GetEncryptLicense();
-                    var licenseHandler = global::A.OTF.A(sender as BackgroundWorker, global::A.PTF.A(dbContext, existingLicense, global::A.FMF.A(global::A.SIE.A)), global::A.IBF.A(dbContext), global::A.JBF.A(dbContext));
+                    var licenseHandler = global::A.OTF.A(sender as BackgroundWorker, global::A.PTF.A(dbContext, existingLicense, global::A.FMF.A(Globals.ThisAddIn)), global::A.IBF.A(dbContext), global::A.JBF.A(dbContext));
 
                     Logger.Debug(global::A.DOE.A(23346) + _smptAddress);
                     var result = licenseHandler.NewLicenseCodeRequest(e.Argument as string,

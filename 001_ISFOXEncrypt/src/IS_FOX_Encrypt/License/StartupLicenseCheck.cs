@@ -20,7 +20,7 @@ namespace IS_FOX_Encrypt.License
         public bool ThreadStart()
         {
             // No licence code is passed, so the work runs against the licence already stored.
-            return LicenseCheck(null, global::A.EOE.A(7540) != 0);
+            return ThreadStart(null, global::A.EOE.A(7540) != 0);
         }
 
         protected override void bw_DoWork(object sender, DoWorkEventArgs e)
@@ -37,7 +37,7 @@ namespace IS_FOX_Encrypt.License
                     Configuration configuration = global::A.JBF.A(dbContext);
                     // The repository and the configuration passed to the handler come from the
                     // same context as the handler's own arguments.
-                    var licenseHandler = global::A.OTF.A(sender as BackgroundWorker, global::A.PTF.A(dbContext, license, global::A.FMF.A(global::A.SIE.A)), licenseRepository, configuration);
+                    var licenseHandler = global::A.OTF.A(sender as BackgroundWorker, global::A.PTF.A(dbContext, license, global::A.FMF.A(Globals.ThisAddIn)), licenseRepository, configuration);
                     List<string> addresses = global::A.RMF.A(licenseRepository);
                     global::A.ITF.A(licenseRepository, addresses);
                     global::A.ALF.A(licenseRepository);
@@ -62,19 +62,19 @@ namespace IS_FOX_Encrypt.License
                 // with its own flag constant.
                 if (!(bool)e.Result)
                 {
-                    if (global::A.KRF.A(global::A.IEF.A(global::A.SIE.A.lx)))
+                    if (global::A.KRF.A(global::A.IEF.A(Globals.ThisAddIn.Application)))
                     {
-                        global::A.GRF.A(global::A.SIE.A.MyActiveExplorers, global::A.EOE.A(7552) != 0);
+                        global::A.GRF.A(Globals.ThisAddIn.MyActiveExplorers, global::A.EOE.A(7552) != 0);
                     }
-                    global::A.BQF.B(global::A.SIE.A);
+                    global::A.BQF.B(Globals.ThisAddIn);
                 }
                 else
                 {
-                    global::A.SIE.A.Visible = global::A.EOE.A(7556) != 0;
-                    global::A.QDF.A(global::A.SIE.A.Ribbon);
-                    if (global::A.KRF.A(global::A.IEF.A(global::A.SIE.A.lx)))
+                    Globals.ThisAddIn.Visible = global::A.EOE.A(7556) != 0;
+                    global::A.QDF.A(Globals.ThisAddIn.Ribbon);
+                    if (global::A.KRF.A(global::A.IEF.A(Globals.ThisAddIn.Application)))
                     {
-                        global::A.GRF.A(global::A.SIE.A.MyActiveExplorers, global::A.EOE.A(7560) != 0);
+                        global::A.GRF.A(Globals.ThisAddIn.MyActiveExplorers, global::A.EOE.A(7560) != 0);
                     }
                     if (global::A.DGF.A(global::A.TGF.A(null, global::A.JBF.A(global::A.JUE.A()))))
                     {

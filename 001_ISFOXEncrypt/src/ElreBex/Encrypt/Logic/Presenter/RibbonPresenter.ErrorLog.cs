@@ -1,5 +1,4 @@
 using ElreBex.Encrypt.Logic.Service;
-using IS_FOX_Encrypt;
 using IS_FOX_Encrypt.Properties;
 using Microsoft.Office.Interop.Outlook;
 
@@ -13,7 +12,7 @@ namespace ElreBex.Encrypt.Logic.Presenter
         public void SendErrorLog(PackErrorlog packErrorlog)
         {
             string pack = packErrorlog.Pack();
-            MailItem mail = (MailItem)ApplicationWrapper.TheThisAddIn.Application.CreateItem(OlItemType.olMailItem);
+            MailItem mail = (MailItem)this.thisApplication.Application.CreateItem(OlItemType.olMailItem);
             mail.Subject = SettingsStrings.lbSendErrorLog;
             mail.Body = SettingsStrings.sendErrorLogMailBody;
             mail.Attachments.Add(pack);

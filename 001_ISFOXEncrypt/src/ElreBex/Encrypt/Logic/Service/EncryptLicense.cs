@@ -2,16 +2,22 @@ namespace ElreBex.Encrypt.Logic.Service
 {
     using System;
     using System.Collections.Generic;
+    using System.Xml.Serialization;
+    using A;
+    using IS_FOX_Encrypt;
 
     /// <summary>
     /// One licence record of the local licence store: its code, kind, expiry and the addresses it
-    /// covers. A licence without a record (new EncryptLicense()) has no expiry date in the future
-    /// and so is not valid.
+    /// covers, on top of the protection library's licence (QJE). A licence without a record
+    /// (new EncryptLicense()) expired long ago and so is not valid.
     /// </summary>
-    public partial class EncryptLicense
+    public partial class EncryptLicense : QJE
     {
+        internal static readonly XmlSerializer Serializer = new XmlSerializer(typeof(EncryptLicense));
+
         public EncryptLicense()
         {
+            this.ExpiryDate = DateTime.MinValue;
             this.LicensedSmtpAddresses = new List<string>();
         }
 
@@ -28,6 +34,15 @@ namespace ElreBex.Encrypt.Logic.Service
         /// The addresses the licence is used for.
         /// </summary>
         public List<string> LicensedSmtpAddresses { get; set; }
+
+        /// <summary>
+        /// The licence's expiry date (QJE.ExpiryDate) as it is stored.
+        /// </summary>
+        public DateTime ValidUntil
+        {
+            get { return this.ExpiryDate; }
+            set { this.ExpiryDate = value; }
+        }
 
         public bool IsValid()
         {
@@ -81,6 +96,14 @@ namespace ElreBex.Encrypt.Logic.Service
         public bool HasBuyNowLabels()
         {
             return !this.IsValid() || this.HasDemoLicense() || this.IsBasic();
+        }
+
+        /// <summary>
+        /// Writes the kind and expiry of the licence to the log.
+        /// </summary>
+        public void WriteToLog()
+        {
+            Logger.Info("Licence " + this.LicenseType + ", valid until " + this.ExpiryDate.ToShortDateString() + (this.IsValid() ? string.Empty : " (not valid)"));
         }
 
         /// <summary>

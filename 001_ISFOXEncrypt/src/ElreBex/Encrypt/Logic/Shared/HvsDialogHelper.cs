@@ -2,7 +2,7 @@ namespace ElreBex.Encrypt.Logic.Shared
 {
     using ElreBex.Encrypt.Logic.Service;
     using InfoToolOutlook;
-    using IS_FOX_Encrypt;
+    using ElreBex.Encrypt.Logic.GUI;
 
     public static class HvsDialogHelper
     {

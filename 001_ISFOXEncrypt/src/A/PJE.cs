@@ -1,0 +1,11 @@
+namespace A
+{
+	/// <summary>
+	/// Result of QJE.Import.
+	/// </summary>
+	internal enum PJE
+	{
+		Valid,
+		NotValid
+	}
+}

@@ -1,0 +1,9 @@
+namespace ElreBex.Encrypt.Logic.Service
+{
+    /// <summary>
+    /// The SMS licences of the client.
+    /// </summary>
+    public interface ISmsLicenseRepository
+    {
+    }
+}

@@ -1,0 +1,321 @@
+namespace IS_FOX_Encrypt.Tests
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Threading;
+    using System.Windows.Forms;
+    using DalreTor.Outlook;
+    using ElreBex.Encrypt.DbAccessLayer;
+    using ElreBex.Encrypt.Logic.GUI;
+    using ElreBex.Encrypt.Logic.Service;
+    using ElreBex.Encrypt.Logic.Shared;
+    using ElreBex.Shared.Data;
+    using IS_FOX_Encrypt.License;
+    using Microsoft.Office.Interop.Outlook;
+    using OutlookHost;
+    using Xunit;
+
+    /// <summary>
+    /// J13, J20, J21, J23 and the licence model, in the host Outlook. Each test sets up the licence
+    /// store it needs (none, or a record it stores itself); the store file is put back afterwards.
+    /// </summary>
+    public class LicenceTests : IDisposable
+    {
+        private const string Account = "test@example.com";
+
+        private readonly HostAddIn _addIn = LoadedAddIn.Get();
+        private readonly Ribbon _ribbon;
+        private readonly LicenseRepositoryFactory _licenses =
+            new LicenseRepositoryFactory(new EncryptLicenseFactory().GetFilterAndSortMethod(), new Executioner(), new RijndaelManagedCrypter());
+        private readonly string _licenseFile;
+        private readonly byte[] _savedLicenseFile;
+        private readonly bool _wasVisible;
+        private readonly SynchronizationContext _context = SynchronizationContext.Current;
+
+        public LicenceTests()
+        {
+            // Outlook runs the add-in on its UI thread, whose context is the Windows Forms one.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            _ribbon = (Ribbon) _addIn.Ribbon;
+            _licenseFile = new DbContext().LicenseFilePath;
+            _savedLicenseFile = File.Exists(_licenseFile) ? File.ReadAllBytes(_licenseFile) : null;
+            File.Delete(_licenseFile);
+            _wasVisible = ApplicationWrapper.TheThisAddIn.Visible;
+        }
+
+        public void Dispose()
+        {
+            SynchronizationContext.SetSynchronizationContext(_context);
+            ApplicationWrapper.TheThisAddIn.Visible = _wasVisible;
+            LoadedAddIn.Application.Session.Accounts.List.RemoveAll(a => a.SmtpAddress != Account);
+            if (_savedLicenseFile == null)
+            {
+                File.Delete(_licenseFile);
+            }
+            else
+            {
+                File.WriteAllBytes(_licenseFile, _savedLicenseFile);
+            }
+        }
+
+        [Fact]
+        public void J23_NoLicence_EncryptButtonShowsTheInvalidLicenceMessageAndStops()
+        {
+            // The start-up check's outcome for a shown add-in; the licence store is empty.
+            ApplicationWrapper.TheThisAddIn.Visible = true;
+            var mail = NewComposeMail();
+
+            var seen = Answer(() => _ribbon.sbtnMenu_onAction(new HostRibbonControl("test", mail.GetInspector)), form => null);
+
+            Assert.Equal(new[] { "MessageBoxForm|" + LicenseWasSupplied.LicenseCheckErrorTitle + "|" + LicenseWasSupplied.licenseNotValid }, seen);
+            Assert.Equal(new[] { "Vertrag.txt" }, mail.Attachments.List.Select(a => a.FileName));
+            Assert.Equal("Hallo", mail.Body);
+        }
+
+        [Fact]
+        public void J23_BasicLicence_EncryptButtonShowsTheBasicVersionHintAndStops()
+        {
+            ApplicationWrapper.TheThisAddIn.Visible = true;
+            Store(LicenseVersionType.Basic, DateTime.Today.AddDays(30));
+            var mail = NewComposeMail();
+
+            var seen = Answer(() => _ribbon.sbtnMenu_onAction(new HostRibbonControl("test", mail.GetInspector)), form => null);
+
+            Assert.Equal(new[] { nameof(HintWindow) + "||" }, seen);
+            Assert.Equal(new[] { "Vertrag.txt" }, mail.Attachments.List.Select(a => a.FileName));
+        }
+
+        [Theory]
+        [InlineData(LicenseVersionType.Demo, 10, true, true, false, 10, false, false)]
+        [InlineData(LicenseVersionType.Basic, 30, true, false, true, 30, false, false)]
+        [InlineData(LicenseVersionType.Private, 5, true, false, false, 5, false, true)]
+        [InlineData(LicenseVersionType.Multi, 365, true, false, false, 365, true, false)]
+        [InlineData(LicenseVersionType.Multi, -1, false, false, false, 0, false, false)]
+        public void StoredRecord_DecidesTheLicenceAnswers(LicenseVersionType type, int days, bool valid, bool demo, bool basic, int daysOfTrial, bool fullAccess, bool privateLicense)
+        {
+            Store(type, DateTime.Today.AddDays(days));
+
+            var license = EncryptLicenseFactory.GetEncryptLicense();
+
+            Assert.Equal(valid, license.IsValid());
+            Assert.Equal(demo, license.HasDemoLicense());
+            Assert.Equal(basic, license.IsBasic());
+            Assert.Equal(daysOfTrial, license.DaysOfTrial);
+            Assert.Equal(fullAccess, license.HasFullAccessLicense());
+            Assert.Equal(privateLicense, license.IsPrivateLicense());
+            Assert.Equal(privateLicense, _ribbon.IsPrivateLicense());
+        }
+
+        [Fact]
+        public void LicenceRecords_AreStoredEncrypted_AndOnlyTheValidOneIsCurrent()
+        {
+            Store(LicenseVersionType.Single, DateTime.Today.AddDays(-3), "OLD-CODE");
+            Store(LicenseVersionType.Private, DateTime.Today.AddDays(3), "NEW-CODE");
+
+            var repository = _licenses.Create();
+
+            Assert.DoesNotContain(Account, File.ReadAllText(_licenseFile));
+            Assert.Equal(2, repository.GetAllLicenses().Count);
+            Assert.Equal(new[] { "OLD-CODE", "NEW-CODE" }, repository.BaseLicenseCodes);
+            Assert.Equal("NEW-CODE", EncryptLicenseFactory.GetEncryptLicense().LicenseCode);
+        }
+
+        [Fact]
+        public void J21_ManageLicence_FullAccess_AssignsTheChosenAdditionalAddress()
+        {
+            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30));
+            LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
+            string[] offered = null;
+
+            var seen = Answer(() => _ribbon.BtnExtrasManageLicense_Click(new HostRibbonControl("test", null)), form =>
+            {
+                if (!(form is LicenseSmtpAddressWithDemo))
+                {
+                    return null;
+                }
+
+                var addresses = Find<ComboBox>(form, "ddlPostfach");
+                offered = addresses.Items.Cast<string>().ToArray();
+                Find<Button>(form, "btnOk").PerformClick();
+                return DialogResult.None;
+            });
+
+            Assert.Equal(new[] { "second@example.com" }, offered);
+            Assert.Equal(new[] { nameof(HintWindow), nameof(LicenseSmtpAddressWithDemo), "MessageBoxForm" }, seen.Select(s => s.Split('|')[0]));
+            Assert.EndsWith(LicenseWasSupplied.licensedAddressWasSuccessfullyAdded, seen[2]);
+            Assert.Equal(new[] { "second@example.com" }, _licenses.Create().GetLicensedSmtpAddresses());
+        }
+
+        [Fact]
+        public void J21_ManageLicence_CentrallyManaged_RefusesAnAddressThatIsNotTheLicenceOwner()
+        {
+            Store(LicenseVersionType.Single, DateTime.Today.AddDays(30));
+            LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
+            var stillOpen = false;
+
+            var seen = Answer(() => _ribbon.BtnExtrasManageLicense_Click(new HostRibbonControl("test", null)), form =>
+            {
+                if (!(form is LicenseSmtpAddressWithWs))
+                {
+                    return null;
+                }
+
+                Find<ComboBox>(form, "ddlPostfach").SelectedItem = "second@example.com";
+                Find<Button>(form, "btnOk").PerformClick();
+                stillOpen = form.Visible;
+                return DialogResult.Cancel;
+            });
+
+            Assert.True(stillOpen);
+            Assert.Equal(new[] { nameof(HintWindow), nameof(LicenseSmtpAddressWithWs) }, seen.Select(s => s.Split('|')[0]));
+            Assert.Equal(new[] { Account }, _licenses.Create().GetLicensedSmtpAddresses());
+        }
+
+        [Fact]
+        public void J21_ChosenAddress_IsAssociatedWithTheMultiLicence_ButNotWithAnotherOwnersSingleLicence()
+        {
+            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30));
+
+            var multi = new SmtpAddress("new@example.com").CheckLicense(_licenses.Create());
+
+            Assert.True(multi.IsValid());
+            Assert.Equal(new[] { Account, "new@example.com" }, _licenses.Create().GetLicensedSmtpAddresses());
+
+            File.Delete(_licenseFile);
+            Store(LicenseVersionType.Single, DateTime.Today.AddDays(30));
+
+            var single = new SmtpAddress("new@example.com").CheckLicense(_licenses.Create());
+
+            Assert.False(single.IsValid());
+            Assert.Equal(new[] { Account }, _licenses.Create().GetLicensedSmtpAddresses());
+        }
+
+        [Fact]
+        public void J13_ConfigurationUpdateCheck_EndsWithTheServersRefusal()
+        {
+            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30), "BASE-1");
+            EncryptApplication.Instance.WaitForConfigurationUpdateCheck = true;
+            var result = true;
+
+            var seen = Answer(() => result = new ConfigurationUpdateCheck().ThreadStart(), form => form is PleaseWait ? (DialogResult?) DialogResult.None : null);
+
+            Assert.False(result);
+            var refusal = Assert.Single(seen, s => s.StartsWith("MessageBoxForm"));
+            Assert.StartsWith("MessageBoxForm|" + LicenseWasSupplied.EnterLicenseHeader + "|" + LicenseWasSupplied.LicenseCheckError, refusal);
+            Assert.Contains("BASE-1", refusal);
+            var repository = _licenses.Create();
+            Assert.Equal(new[] { "BASE-1" }, repository.BaseLicenseCodes);
+            Assert.False(repository.IsAdditionalLicenseConfigVersion());
+        }
+
+        [Fact]
+        public void J20_NewAddressRequest_EndsWithTheServersRefusal_AndStoresNoLicence()
+        {
+            var seen = Answer(() =>
+            {
+                new NewSmtpAddressLicenseCheck().ThreadStart("CODE-42", "new@example.com");
+                HostAddIn.Pump(2000);
+            }, form => null);
+
+            var refusal = Assert.Single(seen);
+            Assert.StartsWith("MessageBoxForm|" + LicenseWasSupplied.EnterLicenseHeader + "|" + LicenseWasSupplied.LicenseCheckError, refusal);
+            Assert.Contains("CODE-42", refusal);
+            Assert.Empty(_licenses.Create().GetAllLicenses());
+        }
+
+        [Fact]
+        public void J20_LicenceWindow_OpensAndRefusesATypedKey()
+        {
+            string error = null;
+
+            var seen = Answer(() => _ribbon.BtnExtrasEnterLicense_Click(new HostRibbonControl("test", null)), form =>
+            {
+                if (!(form is YKE))
+                {
+                    return null;
+                }
+
+                Find<Button>(form, "btnEnterLicense").PerformClick();
+                Find<TextBox>(form, "textLicense").Text = "ABCD-EFGH-IJKL-MNOP";
+                Find<Button>(form, "btnApply").PerformClick();
+                var label = Find<Label>(form, "labelError");
+                error = label.Visible ? label.Text : null;
+                return DialogResult.Cancel;
+            });
+
+            Assert.Equal(nameof(YKE), Assert.Single(seen).Split('|')[0]);
+            Assert.Equal("The license could not be read.", error);
+            Assert.False(EncryptLicenseFactory.GetEncryptLicense().IsValid());
+        }
+
+        private void Store(LicenseVersionType type, DateTime expiry, string code = "TEST-LICENCE")
+        {
+            _licenses.Create().AddLicense(new EncryptLicense
+            {
+                LicenseCode = code,
+                LicenseType = type,
+                ExpiryDate = expiry,
+                AssociatedSmtpAddress = Account,
+                LicensedSmtpAddresses = new List<string> { Account }
+            });
+        }
+
+        private static HostMailItem NewComposeMail()
+        {
+            var mail = (HostMailItem) LoadedAddIn.Application.CreateItem(OlItemType.olMailItem);
+            mail.Body = "Hallo";
+            mail.Recipients.Add("b@example.com");
+            var file = Path.Combine(Path.GetTempPath(), "Vertrag.txt");
+            File.WriteAllText(file, "Vertrag");
+            mail.Attachments.Add(file, Type.Missing, Type.Missing, Type.Missing);
+            File.Delete(file);
+            mail.SendUsingAccount = LoadedAddIn.Application.Session.Accounts.List.First();
+            return mail;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            var field = parent.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                ?? parent.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T) field.GetValue(parent);
+        }
+
+        /// <summary>
+        /// Runs the action while a timer answers each modal window it opens: answer returns the
+        /// result to close it with (None leaves it open), or null to close it with Cancel (OK for
+        /// message boxes). Returns "Type|caption|text" of every window seen.
+        /// </summary>
+        private static List<string> Answer(System.Action action, Func<Form, DialogResult?> answer)
+        {
+            var seen = new List<string>();
+            var handled = new HashSet<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !handled.Contains(f)).ToList())
+                    {
+                        handled.Add(form);
+                        var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
+                        seen.Add(form.GetType().Name + "|" + form.Text + "|" + text);
+                        form.BeginInvoke(new System.Action(() =>
+                        {
+                            var result = answer(form) ?? (text != null ? DialogResult.OK : DialogResult.Cancel);
+                            if (result != DialogResult.None)
+                            {
+                                form.DialogResult = result;
+                            }
+                        }));
+                    }
+                };
+                timer.Start();
+                action();
+            }
+
+            return seen;
+        }
+    }
+}
