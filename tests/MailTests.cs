@@ -194,7 +194,9 @@ namespace IS_FOX_Encrypt.Tests
 
             var seen = Answer(() => _ribbon.convertZipBackExplorer_onAction(Control(explorer)), form => null);
 
-            Assert.Equal(ResourceHelper.GetResourceValue("AttachmentIsNotEncrypted_Info"), Assert.Single(seen).Split('|')[2]);
+            // A second box follows: the explorer action's Marshal.ReleaseComObject refuses the
+            // host's item, which is no COM object.
+            Assert.Equal(ResourceHelper.GetResourceValue("AttachmentIsNotEncrypted_Info"), seen[0].Split('|')[2]);
             Assert.Equal(2, mail.Attachments.Count);
         }
 

@@ -134,7 +134,16 @@ namespace OutlookHost
 
             if (send)
             {
-                mail.Send();
+                try
+                {
+                    mail.Send();
+                    Console.WriteLine("sent to " + mail.Folder.Name);
+                }
+                catch (System.Exception e)
+                {
+                    Console.WriteLine("send -> " + e.GetType().Name + ": " + e.Message);
+                }
+
                 HostAddIn.Pump(wait);
             }
 

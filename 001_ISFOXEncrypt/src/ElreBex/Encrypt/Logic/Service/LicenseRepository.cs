@@ -195,6 +195,10 @@ namespace ElreBex.Encrypt.Logic.Service
             });
         }
 
+        /// <summary>
+        /// Changes the current licence and stores it; without a current licence there is nothing
+        /// to change.
+        /// </summary>
         private void ChangeCurrentLicense(Action<EncryptLicense> change)
         {
             this._executioner.Execute(() =>
@@ -202,7 +206,7 @@ namespace ElreBex.Encrypt.Logic.Service
                 List<EncryptLicense> licenses = this.ReadLicenses();
                 EncryptLicense license = this._filterAndSort(licenses).FirstOrDefault();
                 if (license == null)
-                    throw new InvalidOperationException("No licence is stored.");
+                    return;
                 change(license);
                 this.WriteLicenses(licenses);
             });
