@@ -1140,7 +1140,7 @@ namespace IS_FOX_Encrypt
               }
               // A full-access licence opens the add-licence window as a modal dialog. Any other
               // valid licence gets the centrally managed window, limited to management.
-              DialogResult dialogResult3 = encryptLicense.HasFullAccessLicense() ? ElreBexMessageBox.ShowDialog(new AddLicenseWindow(accounts.ComObject.ToSmtpAddressList(), LicenseSmptAddressWindowType.OnlyAdditionalSmtpAddressWindow, licenseRepository)) : ElreBexMessageBox.Show(new CentrallyManagedWindow(accounts.ComObject.ToSmtpAddressList(), LicenseSmptAddressWindowType.OnlyManagentWindow, licenseRepository));
+              DialogResult dialogResult3 = encryptLicense.HasFullAccessLicense() ? ElreBexMessageBox.ShowDialog(new LicenseSmtpAddressWithWs(accounts.ComObject.ToSmtpAddressList(), LicenseSmptAddressWindowType.OnlyAdditionalSmtpAddressWindow, licenseRepository)) : ElreBexMessageBox.Show(new LicenseSmtpAddressWithDemo(accounts.ComObject.ToSmtpAddressList(), LicenseSmptAddressWindowType.OnlyManagentWindow, licenseRepository));
             }
           }
         }
