@@ -124,9 +124,9 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J21_ManageLicence_FullAccess_AssignsTheChosenAdditionalAddress()
+        public void J21_ManageLicence_AssignsTheChosenAddressToTheLicence()
         {
-            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30));
+            Store(LicenseVersionType.Single, DateTime.Today.AddDays(30));
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
             string[] offered = null;
 
@@ -139,20 +139,21 @@ namespace IS_FOX_Encrypt.Tests
 
                 var addresses = Find<ComboBox>(form, "ddlPostfach");
                 offered = addresses.Items.Cast<string>().ToArray();
+                addresses.SelectedItem = "second@example.com";
                 Find<Button>(form, "btnOk").PerformClick();
                 return DialogResult.None;
             });
 
-            Assert.Equal(new[] { "second@example.com" }, offered);
+            Assert.Equal(new[] { Account, "second@example.com" }, offered);
             Assert.Equal(new[] { nameof(HintWindow), nameof(LicenseSmtpAddressWithDemo), "MessageBoxForm" }, seen.Select(s => s.Split('|')[0]));
             Assert.EndsWith(LicenseWasSupplied.licensedAddressWasSuccessfullyAdded, seen[2]);
             Assert.Equal(new[] { "second@example.com" }, _licenses.Create().GetLicensedSmtpAddresses());
         }
 
         [Fact]
-        public void J21_ManageLicence_CentrallyManaged_RefusesAnAddressThatIsNotTheLicenceOwner()
+        public void J21_ManageLicence_FullAccess_RefusesAnAddressThatIsNotTheLicenceOwner()
         {
-            Store(LicenseVersionType.Single, DateTime.Today.AddDays(30));
+            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30));
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
             var stillOpen = false;
 

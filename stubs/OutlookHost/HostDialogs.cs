@@ -1,5 +1,5 @@
-// Stand-in for Outlook's user in scripted runs: closes the windows the add-in opens (dialogs are
-// real windows under Xvfb) once they have been open for a while, so nothing waits for a click.
+// Stand-in for Outlook (scripted runs): closes the windows the add-in opens (dialogs are real
+// windows under Xvfb) once they have been open for a while, so nothing waits for a user's click.
 namespace OutlookHost
 {
     using System;

@@ -34,8 +34,9 @@ namespace ElreBex.Encrypt.DbAccessLayer
 
         public void SaveChanges()
         {
+            LicenseStore licenses = this.Licenses;
             using (FileStream stream = File.Create(this.LicenseFilePath))
-                new XmlSerializer(typeof(LicenseStore)).Serialize(stream, this.Licenses);
+                new XmlSerializer(typeof(LicenseStore)).Serialize(stream, licenses);
         }
 
         /// <summary>

@@ -63,7 +63,7 @@ namespace ElreBex.Encrypt.Logic.Shared
 
         /// <summary>
         /// OnlyOwner offers the licence owner's address, AllExistingsOnly the addresses the licence
-        /// covers, OnlyAdditionalSmtpAddressWindow those it does not cover yet, the other types all.
+        /// covers, the other types all.
         /// </summary>
         private static bool IsOffered(string address, LicenseSmptAddressWindowType type, EncryptLicense license)
         {
@@ -73,8 +73,6 @@ namespace ElreBex.Encrypt.Logic.Shared
                     return StringComparer.OrdinalIgnoreCase.Equals(address, license.AssociatedSmtpAddress);
                 case LicenseSmptAddressWindowType.AllExistingsOnly:
                     return LicenseRepository.GetExistingLicencseForAddress(license, address);
-                case LicenseSmptAddressWindowType.OnlyAdditionalSmtpAddressWindow:
-                    return !LicenseRepository.GetExistingLicencseForAddress(license, address);
                 default:
                     return true;
             }
