@@ -11,6 +11,7 @@ namespace IS_FOX_Encrypt.Tests
     using System.Xml.Serialization;
     using ElreBex.Encrypt.DbAccessLayer;
     using ElreBex.Encrypt.Logic.GUI;
+    using ElreBex.Encrypt.Logic.Presenter;
     using ElreBex.Encrypt.Logic.Service;
     using ElreBex.Encrypt.Logic.Shared;
     using ElreBex.PolicyManager.Logic.Configuration;
@@ -327,6 +328,33 @@ namespace IS_FOX_Encrypt.Tests
 
             var message = Assert.Single(seen);
             Assert.StartsWith("MessageBoxForm|" + ResourceHelper.GetResourceValue("ModDialog") + "|" + ResourceHelper.GetResourceValue("OperationNotCompleted"), message);
+        }
+
+        [Fact]
+        public void J18_QuickStartPresenter_SavesDoNotShowAgain_AndReportsAMissingHelpFile()
+        {
+            var view = new QuickStartView();
+            var presenter = new QuickStartPresenter(view, new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig());
+
+            presenter.SaveDoNotShowAgain(true);
+            presenter.OpenQuickStartFile("de", _temp);
+
+            Assert.False(new QuickStartPresenter(null, new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig()).ShowQuickStartAtStartup());
+            Assert.Equal(Path.Combine(_temp, "QuickStart_de.pdf"), view.MissingFile);
+        }
+
+        private class QuickStartView : IQuickStartView
+        {
+            public string MissingFile { get; private set; }
+
+            public void ZeigePdfReaderNichtGefunden()
+            {
+            }
+
+            public void ZeigeHilfeDateiNichtGefunden(string quickStartDatei)
+            {
+                MissingFile = quickStartDatei;
+            }
         }
 
         [Fact]
