@@ -144,6 +144,42 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
+        public void J5_SmsOption_SendsThePasswordToTheSmsGateway()
+        {
+            var smsFolder = Path.Combine(LocalStorage.GetLocalFolder(), "Sms");
+            var before = Directory.Exists(smsFolder) ? Directory.GetFiles(smsFolder) : new string[0];
+            var smsEnabled = _configuration.Sms.SmsEnabled;
+            _configuration.Sms.SmsEnabled = true;
+            var mail = NewComposeMail("a@example.com");
+            string password = null;
+            try
+            {
+                Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form =>
+                {
+                    if (form is EncryptionDialog dialog)
+                    {
+                        password = dialog.Password;
+                        dialog.Controls.OfType<CheckBox>().Single().Checked = true;
+                        dialog.Controls.OfType<TextBox>().Last().Text = "+49 170 1234567";
+                        ((Button) dialog.AcceptButton).PerformClick();
+                    }
+
+                    return null;
+                });
+            }
+            finally
+            {
+                _configuration.Sms.SmsEnabled = smsEnabled;
+            }
+
+            var sms = Assert.Single(Directory.GetFiles(smsFolder).Except(before));
+            var text = File.ReadAllText(sms);
+            File.Delete(sms);
+            Assert.Contains("+49 170 1234567", text);
+            Assert.Contains(_configuration.Sms.SmsTextGerman + " " + password, text);
+        }
+
+        [Fact]
         public void J8_Decryption_PutsBackTheAttachmentsAndTheTextByteForByte()
         {
             var mail = NewComposeMail("a@example.com");

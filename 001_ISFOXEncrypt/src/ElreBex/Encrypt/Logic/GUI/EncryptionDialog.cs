@@ -66,19 +66,16 @@ namespace ElreBex.Encrypt.Logic.GUI
     public string Password
     {
       get { return this.passwordTextBox.Text; }
-      set { this.passwordTextBox.Text = value; }
     }
 
-    public bool SendPerSms
+    private bool SendPerSms
     {
       get { return this.smsCheckBox.Checked; }
-      set { this.smsCheckBox.Checked = value; }
     }
 
-    public string PhoneNumber
+    private string PhoneNumber
     {
       get { return this.phoneTextBox.Text; }
-      set { this.phoneTextBox.Text = value; }
     }
 
     private void OkButton_Click(object sender, EventArgs e)
