@@ -89,17 +89,22 @@ namespace IS_FOX_Encrypt.Tests
         public void J4_StartupCheckCompletion_RefreshesTheExplorers_AndLeavesTheAddInHidden()
         {
             var before = _ui.InvalidateCount;
+            var check = new StartupLicenseCheck();
+            var pleaseWait = (ElreBex.Encrypt.Logic.GUI.PleaseWait) typeof(LicenseCheckBase)
+                .GetField("PleaseWait", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(check);
 
-            new StartupLicenseCheck().ThreadStart();
+            check.ThreadStart();
 
+            // The completion sets the check's result, then refreshes each explorer and the ribbon.
             var until = DateTime.Now.AddSeconds(20);
-            while (_ui.InvalidateCount == before && DateTime.Now < until)
+            while ((pleaseWait.Result == null || _ui.InvalidateCount < before + TrackedExplorers() + 1) && DateTime.Now < until)
             {
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(20);
             }
 
-            Assert.True(_ui.InvalidateCount > before, "the check's completion did not reach the explorers");
+            Assert.Equal(false, pleaseWait.Result);
+            Assert.True(_ui.InvalidateCount >= before + TrackedExplorers() + 1, "the check's completion did not reach the explorers");
             Assert.False(_thisAddIn.Visible);
         }
 
