@@ -151,9 +151,9 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J21_ManageLicence_FullAccess_RefusesAnAddressThatIsNotTheLicenceOwner()
+        public void J21_ManageLicence_FullAccess_NewAddressRequest_EndsWithTheServersRefusal()
         {
-            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30));
+            Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30), "CODE-42");
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
             var stillOpen = false;
 
@@ -166,12 +166,15 @@ namespace IS_FOX_Encrypt.Tests
 
                 Find<ComboBox>(form, "ddlPostfach").SelectedItem = "second@example.com";
                 Find<Button>(form, "btnOk").PerformClick();
+                HostAddIn.Pump(2000);
                 stillOpen = form.Visible;
                 return DialogResult.Cancel;
             });
 
             Assert.True(stillOpen);
-            Assert.Equal(new[] { nameof(HintWindow), nameof(LicenseSmtpAddressWithWs) }, seen.Select(s => s.Split('|')[0]));
+            Assert.Equal(new[] { nameof(HintWindow), nameof(LicenseSmtpAddressWithWs), "MessageBoxForm" }, seen.Select(s => s.Split('|')[0]));
+            Assert.StartsWith("MessageBoxForm|" + LicenseWasSupplied.EnterLicenseHeader + "|" + LicenseWasSupplied.LicenseCheckError, seen[2]);
+            Assert.Contains("CODE-42", seen[2]);
             Assert.Equal(new[] { Account }, _licenses.Create().GetLicensedSmtpAddresses());
         }
 
@@ -195,36 +198,21 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J13_ConfigurationUpdateCheck_EndsWithTheServersRefusal()
+        public void J13_UpdatesConfigButton_WarnsThenEndsWithTheServersRefusal()
         {
             Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30), "BASE-1");
             EncryptApplication.Instance.WaitForConfigurationUpdateCheck = true;
-            var result = true;
 
-            var seen = Answer(() => result = new ConfigurationUpdateCheck().ThreadStart(), form => form is PleaseWait ? (DialogResult?) DialogResult.None : null);
+            var seen = Answer(() => _ribbon.BtnUpdatesConfig_Click(new HostRibbonControl("test", null)), form => form is PleaseWait ? (DialogResult?) DialogResult.None : null);
 
-            Assert.False(result);
-            var refusal = Assert.Single(seen, s => s.StartsWith("MessageBoxForm"));
+            Assert.StartsWith("MessageBoxForm|" + ResourceHelper.GetResourceValue("ModWarning"), seen[0]);
+            Assert.Equal(2, seen.Count(s => s.StartsWith("MessageBoxForm")));
+            var refusal = seen.Last();
             Assert.StartsWith("MessageBoxForm|" + LicenseWasSupplied.EnterLicenseHeader + "|" + LicenseWasSupplied.LicenseCheckError, refusal);
             Assert.Contains("BASE-1", refusal);
             var repository = _licenses.Create();
             Assert.Equal(new[] { "BASE-1" }, repository.BaseLicenseCodes);
             Assert.False(repository.IsAdditionalLicenseConfigVersion());
-        }
-
-        [Fact]
-        public void J20_NewAddressRequest_EndsWithTheServersRefusal_AndStoresNoLicence()
-        {
-            var seen = Answer(() =>
-            {
-                new NewSmtpAddressLicenseCheck().ThreadStart("CODE-42", "new@example.com");
-                HostAddIn.Pump(2000);
-            }, form => null);
-
-            var refusal = Assert.Single(seen);
-            Assert.StartsWith("MessageBoxForm|" + LicenseWasSupplied.EnterLicenseHeader + "|" + LicenseWasSupplied.LicenseCheckError, refusal);
-            Assert.Contains("CODE-42", refusal);
-            Assert.Empty(_licenses.Create().GetAllLicenses());
         }
 
         [Fact]

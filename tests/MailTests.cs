@@ -185,9 +185,7 @@ namespace IS_FOX_Encrypt.Tests
             var mail = NewComposeMail("a@example.com");
             EncryptThroughRibbon(mail);
 
-            // DecryptMailItem's wait cursor (user32 SetCursor) does not exist under Mono, so the
-            // test calls what it calls after setting the cursor.
-            var seen = Answer(() => Gui().Decryption(mail), form => null);
+            var seen = Answer(() => _ribbon.convertZipBack_onAction(Control(mail.GetInspector)), form => null);
 
             Assert.Empty(seen);
             Assert.Equal(new[] { "Vertrag.pdf", "Notiz.txt" }, mail.Attachments.List.Select(a => a.FileName));

@@ -45,6 +45,9 @@ namespace IS_FOX_Encrypt {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+            else {
+                new License.NewSmtpAddressLicenseCheck().ThreadStart(encryptLicense.LicenseCode, this.SmtpAddress);
+            }
         }
 
         private bool CheckMatchingLicense(string smtpAddress) {

@@ -935,8 +935,8 @@ namespace IS_FOX_Encrypt
             return;
           }
         }
-        // Neither branch changes any settings here. Both only warn, depending on whether central
-        // management is on.
+        // Both branches warn, depending on whether central management is on; then the licence
+        // codes are checked again with the licence server.
         bool flag = new ConfigurationHelper(new XmlSerializerWithOptionInstance()).IsCentrallyManaged();
         LogHelper.Info("Event variable_78DD variable_CA21: " + flag.ToString());
         if (flag)
@@ -947,6 +947,7 @@ namespace IS_FOX_Encrypt
         {
           DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("DoNotMakeCentralizedSettings"), ResourceHelper.GetResourceValue("ModWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
+        new License.ConfigurationUpdateCheck().ThreadStart();
         this.UpdateRibbon();
       }
       catch (Exception ex)
