@@ -68,7 +68,7 @@ namespace IS_FOX_Encrypt.Tests
             ApplicationWrapper.TheThisAddIn.Visible = true;
             var mail = NewComposeMail();
 
-            var seen = Answer(() => _ribbon.sbtnMenu_onAction(new HostRibbonControl("test", mail.GetInspector)), form => null);
+            var seen = Dialogs.Answer(() => _ribbon.sbtnMenu_onAction(new HostRibbonControl("test", mail.GetInspector)), form => null);
 
             Assert.Equal(new[] { "MessageBoxForm|" + LicenseWasSupplied.LicenseCheckErrorTitle + "|" + LicenseWasSupplied.licenseNotValid }, seen);
             Assert.Equal(new[] { "Vertrag.txt" }, mail.Attachments.List.Select(a => a.FileName));
@@ -82,7 +82,7 @@ namespace IS_FOX_Encrypt.Tests
             Store(LicenseVersionType.Basic, DateTime.Today.AddDays(30));
             var mail = NewComposeMail();
 
-            var seen = Answer(() => _ribbon.sbtnMenu_onAction(new HostRibbonControl("test", mail.GetInspector)), form => null);
+            var seen = Dialogs.Answer(() => _ribbon.sbtnMenu_onAction(new HostRibbonControl("test", mail.GetInspector)), form => null);
 
             Assert.Equal(new[] { nameof(HintWindow) + "||" }, seen);
             Assert.Equal(new[] { "Vertrag.txt" }, mail.Attachments.List.Select(a => a.FileName));
@@ -130,17 +130,17 @@ namespace IS_FOX_Encrypt.Tests
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
             string[] offered = null;
 
-            var seen = Answer(() => _ribbon.BtnExtrasManageLicense_Click(new HostRibbonControl("test", null)), form =>
+            var seen = Dialogs.Answer(() => _ribbon.BtnExtrasManageLicense_Click(new HostRibbonControl("test", null)), form =>
             {
                 if (!(form is LicenseSmtpAddressWithDemo))
                 {
                     return null;
                 }
 
-                var addresses = Find<ComboBox>(form, "ddlPostfach");
+                var addresses = Dialogs.Find<ComboBox>(form, "ddlPostfach");
                 offered = addresses.Items.Cast<string>().ToArray();
                 addresses.SelectedItem = "second@example.com";
-                Find<Button>(form, "btnOk").PerformClick();
+                Dialogs.Find<Button>(form, "btnOk").PerformClick();
                 return DialogResult.None;
             });
 
@@ -157,15 +157,15 @@ namespace IS_FOX_Encrypt.Tests
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
             var stillOpen = false;
 
-            var seen = Answer(() => _ribbon.BtnExtrasManageLicense_Click(new HostRibbonControl("test", null)), form =>
+            var seen = Dialogs.Answer(() => _ribbon.BtnExtrasManageLicense_Click(new HostRibbonControl("test", null)), form =>
             {
                 if (!(form is LicenseSmtpAddressWithWs))
                 {
                     return null;
                 }
 
-                Find<ComboBox>(form, "ddlPostfach").SelectedItem = "second@example.com";
-                Find<Button>(form, "btnOk").PerformClick();
+                Dialogs.Find<ComboBox>(form, "ddlPostfach").SelectedItem = "second@example.com";
+                Dialogs.Find<Button>(form, "btnOk").PerformClick();
                 HostAddIn.Pump(2000);
                 stillOpen = form.Visible;
                 return DialogResult.Cancel;
@@ -203,7 +203,7 @@ namespace IS_FOX_Encrypt.Tests
             Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30), "BASE-1");
             EncryptApplication.Instance.WaitForConfigurationUpdateCheck = true;
 
-            var seen = Answer(() => _ribbon.BtnUpdatesConfig_Click(new HostRibbonControl("test", null)), form => form is PleaseWait ? (DialogResult?) DialogResult.None : null);
+            var seen = Dialogs.Answer(() => _ribbon.BtnUpdatesConfig_Click(new HostRibbonControl("test", null)), form => form is PleaseWait ? (DialogResult?) DialogResult.None : null);
 
             Assert.StartsWith("MessageBoxForm|" + ResourceHelper.GetResourceValue("ModWarning"), seen[0]);
             Assert.Equal(2, seen.Count(s => s.StartsWith("MessageBoxForm")));
@@ -220,17 +220,17 @@ namespace IS_FOX_Encrypt.Tests
         {
             string error = null;
 
-            var seen = Answer(() => _ribbon.BtnExtrasEnterLicense_Click(new HostRibbonControl("test", null)), form =>
+            var seen = Dialogs.Answer(() => _ribbon.BtnExtrasEnterLicense_Click(new HostRibbonControl("test", null)), form =>
             {
                 if (!(form is YKE))
                 {
                     return null;
                 }
 
-                Find<Button>(form, "btnEnterLicense").PerformClick();
-                Find<TextBox>(form, "textLicense").Text = "ABCD-EFGH-IJKL-MNOP";
-                Find<Button>(form, "btnApply").PerformClick();
-                var label = Find<Label>(form, "labelError");
+                Dialogs.Find<Button>(form, "btnEnterLicense").PerformClick();
+                Dialogs.Find<TextBox>(form, "textLicense").Text = "ABCD-EFGH-IJKL-MNOP";
+                Dialogs.Find<Button>(form, "btnApply").PerformClick();
+                var label = Dialogs.Find<Label>(form, "labelError");
                 error = label.Visible ? label.Text : null;
                 return DialogResult.Cancel;
             });
@@ -263,48 +263,6 @@ namespace IS_FOX_Encrypt.Tests
             File.Delete(file);
             mail.SendUsingAccount = LoadedAddIn.Application.Session.Accounts.List.First();
             return mail;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            var field = parent.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                ?? parent.GetType().BaseType.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return (T) field.GetValue(parent);
-        }
-
-        /// <summary>
-        /// Runs the action while a timer answers each modal window it opens: answer returns the
-        /// result to close it with (None leaves it open), or null to close it with Cancel (OK for
-        /// message boxes). Returns "Type|caption|text" of every window seen.
-        /// </summary>
-        private static List<string> Answer(System.Action action, Func<Form, DialogResult?> answer)
-        {
-            var seen = new List<string>();
-            var handled = new HashSet<Form>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !handled.Contains(f)).ToList())
-                    {
-                        handled.Add(form);
-                        var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
-                        seen.Add(form.GetType().Name + "|" + form.Text + "|" + text);
-                        form.BeginInvoke(new System.Action(() =>
-                        {
-                            var result = answer(form) ?? (text != null ? DialogResult.OK : DialogResult.Cancel);
-                            if (result != DialogResult.None)
-                            {
-                                form.DialogResult = result;
-                            }
-                        }));
-                    }
-                };
-                timer.Start();
-                action();
-            }
-
-            return seen;
         }
     }
 }

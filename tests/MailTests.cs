@@ -123,7 +123,7 @@ namespace IS_FOX_Encrypt.Tests
         {
             var mail = NewComposeMail("a@example.com", "b@example.com");
 
-            var seen = Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)),
+            var seen = Dialogs.Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)),
                 form => form is EncryptionDialog ? DialogResult.Cancel : (DialogResult?) null);
 
             Assert.Contains(seen, s => s.StartsWith(nameof(EncryptionDialog)));
@@ -137,7 +137,7 @@ namespace IS_FOX_Encrypt.Tests
         {
             var mail = NewComposeMail();
 
-            var seen = Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form => null);
+            var seen = Dialogs.Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form => null);
 
             Assert.Equal(ResourceHelper.GetResourceValue("NoRecipients") + " " + ResourceHelper.GetResourceValue("FoxEncryptionFailed"), Assert.Single(seen).Split('|')[2]);
             Assert.Equal(2, mail.Attachments.Count);
@@ -154,7 +154,7 @@ namespace IS_FOX_Encrypt.Tests
             string password = null;
             try
             {
-                Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form =>
+                Dialogs.Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form =>
                 {
                     if (form is EncryptionDialog dialog)
                     {
@@ -185,7 +185,7 @@ namespace IS_FOX_Encrypt.Tests
             var mail = NewComposeMail("a@example.com");
             EncryptThroughRibbon(mail);
 
-            var seen = Answer(() => _ribbon.convertZipBack_onAction(Control(mail.GetInspector)), form => null);
+            var seen = Dialogs.Answer(() => _ribbon.convertZipBack_onAction(Control(mail.GetInspector)), form => null);
 
             Assert.Empty(seen);
             Assert.Equal(new[] { "Vertrag.pdf", "Notiz.txt" }, mail.Attachments.List.Select(a => a.FileName));
@@ -202,7 +202,7 @@ namespace IS_FOX_Encrypt.Tests
             new MailZipEncryption(_configuration).Encrypt(mail, "richtig", false);
             var body = mail.Body;
 
-            var seen = Answer(() => Gui().Decryption(mail), form =>
+            var seen = Dialogs.Answer(() => Gui().Decryption(mail), form =>
             {
                 if (form is PasswordWindow window)
                 {
@@ -226,7 +226,7 @@ namespace IS_FOX_Encrypt.Tests
             var explorer = new HostExplorer(LoadedAddIn.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox));
             explorer.SelectedItems.Add(mail);
 
-            var seen = Answer(() => _ribbon.convertZipBackExplorer_onAction(Control(explorer)), form => null);
+            var seen = Dialogs.Answer(() => _ribbon.convertZipBackExplorer_onAction(Control(explorer)), form => null);
 
             // A second box follows: the explorer action's Marshal.ReleaseComObject refuses the
             // host's item, which is no COM object.
@@ -240,7 +240,7 @@ namespace IS_FOX_Encrypt.Tests
             var mail = NewComposeMail("a@example.com");
             string password = null;
 
-            Answer(() => _ribbon.btnZipPassword_onAction(Control(mail.GetInspector)), form =>
+            Dialogs.Answer(() => _ribbon.btnZipPassword_onAction(Control(mail.GetInspector)), form =>
             {
                 if (form is EncryptionDialog dialog)
                 {
@@ -266,7 +266,7 @@ namespace IS_FOX_Encrypt.Tests
             var password = EncryptThroughRibbon(mail);
             string shown = null;
 
-            WithoutAdminRights(() => Answer(() => _ribbon.prefPasswordButton_onAction(Control(mail.GetInspector)), form =>
+            WithoutAdminRights(() => Dialogs.Answer(() => _ribbon.prefPasswordButton_onAction(Control(mail.GetInspector)), form =>
             {
                 if (form is PreferredPasswordWindow window)
                 {
@@ -287,7 +287,7 @@ namespace IS_FOX_Encrypt.Tests
             var mailId = new MailZipEncryption(_configuration).Encrypt(mail, "geheim", false);
             new MailPasswordRepository(new RijndaelManagedCrypter()).Save(mailId, "ANDERER-PC\\kollege", "geheim");
 
-            var seen = WithoutAdminRights(() => Answer(() => _ribbon.prefPasswordButton_onAction(Control(mail.GetInspector)), form => null));
+            var seen = WithoutAdminRights(() => Dialogs.Answer(() => _ribbon.prefPasswordButton_onAction(Control(mail.GetInspector)), form => null));
 
             Assert.Equal(ResourceHelper.GetResourceValue("This_password_was_saved_from_another_user"), Assert.Single(seen).Split('|')[2]);
         }
@@ -312,7 +312,7 @@ namespace IS_FOX_Encrypt.Tests
         private string EncryptThroughRibbon(HostMailItem mail)
         {
             string password = null;
-            var seen = Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form =>
+            var seen = Dialogs.Answer(() => _ribbon.sbtnMenu_onAction(Control(mail.GetInspector)), form =>
             {
                 if (form is EncryptionDialog dialog)
                 {
@@ -370,62 +370,6 @@ namespace IS_FOX_Encrypt.Tests
             }
 
             return entries;
-        }
-
-        /// <summary>
-        /// Runs the action while a timer answers each window it opens: answer returns the result to
-        /// close it with, or null to leave it to answer itself (message boxes are closed with OK).
-        /// Returns "Type|caption|text" of every window seen.
-        /// </summary>
-        private static List<string> Answer(System.Action action, Func<Form, DialogResult?> answer)
-        {
-            var seen = new List<string>();
-            var handled = new Dictionary<Form, DateTime>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!form.Visible || !form.Modal)
-                        {
-                            continue;
-                        }
-
-                        if (handled.ContainsKey(form))
-                        {
-                            // A window nobody answered is closed after a while, so no test waits forever.
-                            if (DateTime.Now - handled[form] > TimeSpan.FromSeconds(5))
-                            {
-                                form.DialogResult = DialogResult.Cancel;
-                            }
-
-                            continue;
-                        }
-
-                        handled[form] = DateTime.Now;
-
-                        var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string;
-                        seen.Add(form.GetType().Name + "|" + form.Text + "|" + text);
-                        form.BeginInvoke(new System.Action(() =>
-                        {
-                            var result = answer(form);
-                            if (result.HasValue)
-                            {
-                                form.DialogResult = result.Value;
-                            }
-                            else if (text != null)
-                            {
-                                form.DialogResult = DialogResult.OK;
-                            }
-                        }));
-                    }
-                };
-                timer.Start();
-                action();
-            }
-
-            return seen;
         }
 
         private void Keep(string file)

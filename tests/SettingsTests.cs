@@ -70,19 +70,19 @@ namespace IS_FOX_Encrypt.Tests
         [Fact]
         public void J10_SavedSettings_ComeBackOnTheNextOpening_AndChangeHowTheMailIsEncrypted()
         {
-            Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
             {
                 var view = (EncryptSettings) form;
                 view.ChkEnableWeakZipEncryptionChecked = true;
                 view.RadioEncryptionButton = PolicyOptions.ZipDefaultEncryption.ZipCrypto;
                 view.TbZipPasswordLengthText = "12";
                 view.TbEncryptedEmailTextText = "Verschlüsselt, Passwort folgt.";
-                Find<Button>(form, "buttonOK").PerformClick();
+                Dialogs.Find<Button>(form, "buttonOK").PerformClick();
                 return null;
             });
             EncryptSettings second = null;
             var shown = new List<object>();
-            Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
             {
                 second = (EncryptSettings) form;
                 shown.AddRange(new object[] { second.ChkEnableWeakZipEncryptionChecked, second.RadioEncryptionButton, second.TbZipPasswordLengthText, second.TbEncryptedEmailTextText });
@@ -116,14 +116,14 @@ namespace IS_FOX_Encrypt.Tests
             _configuration.EncryptedAttachmentsText = "alt";
             var seen = new List<string>();
 
-            seen.AddRange(Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
+            seen.AddRange(Dialogs.Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
             {
                 if (!(form is EncryptSettings view))
                 {
                     return DialogResult.Yes;
                 }
 
-                Find<Button>(form, "buttonReset").PerformClick();
+                Dialogs.Find<Button>(form, "buttonReset").PerformClick();
                 seen.Add(view.TbZipPasswordLengthText + "|" + view.ChkEnablePasswordGeneratorChecked + "|" + view.TbEncryptedAttachmentsText);
                 return DialogResult.Cancel;
             }));
@@ -143,12 +143,12 @@ namespace IS_FOX_Encrypt.Tests
             _configuration.ResetButtonAllowed = false;
             var state = new List<bool>();
 
-            Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
             {
-                state.Add(Find<GroupBox>(form, "groupBoxAttachmentHandling").Enabled);
-                state.Add(Find<Button>(form, "buttonReset").Visible);
-                state.Add(Find<TabPage>(form, "tabPageHtmlMailsEncryption").Enabled);
-                state.Add(Find<CheckBox>(form, "chkDecryptSentItems").Enabled);
+                state.Add(Dialogs.Find<GroupBox>(form, "groupBoxAttachmentHandling").Enabled);
+                state.Add(Dialogs.Find<Button>(form, "buttonReset").Visible);
+                state.Add(Dialogs.Find<TabPage>(form, "tabPageHtmlMailsEncryption").Enabled);
+                state.Add(Dialogs.Find<CheckBox>(form, "chkDecryptSentItems").Enabled);
                 return DialogResult.Cancel;
             });
 
@@ -158,7 +158,7 @@ namespace IS_FOX_Encrypt.Tests
         [Fact]
         public void J11_SmsSettingsAndSmsTexts_AreSavedIntoTheConfiguration()
         {
-            Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
             {
                 if (form is SmsTexts texts)
                 {
@@ -190,7 +190,7 @@ namespace IS_FOX_Encrypt.Tests
             _configuration.Sms.SmsAccountId = string.Empty;
             var status = new List<string>();
 
-            Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
             {
                 if (form is SmsAccountWindow window)
                 {
@@ -204,7 +204,7 @@ namespace IS_FOX_Encrypt.Tests
                 status.Add(Field<Label>(form, "statusLabel").Text);
                 return DialogResult.Cancel;
             });
-            Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
             {
                 status.Add(Field<Label>(form, "statusLabel").Text);
                 return DialogResult.Cancel;
@@ -227,7 +227,7 @@ namespace IS_FOX_Encrypt.Tests
             try
             {
                 Thread.CurrentPrincipal = new WindowsPrincipal(new WindowsIdentity("nobody"));
-                Answer(() => _ribbon.BtnPasswordManagement_Click(Control()), form =>
+                Dialogs.Answer(() => _ribbon.BtnPasswordManagement_Click(Control()), form =>
                 {
                     rows.AddRange(((PasswordManagement) form).passwordListView.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + "|" + i.SubItems[3].Text));
                     return DialogResult.OK;
@@ -244,7 +244,7 @@ namespace IS_FOX_Encrypt.Tests
         [Fact]
         public void J14_UpdateButtons_ReportTheUpdaterMissingAtTheHiddenPath()
         {
-            var seen = Answer(() =>
+            var seen = Dialogs.Answer(() =>
             {
                 _ribbon.BtnUpdatesSw_Click(Control());
                 _ribbon.BtnUpdateSettings_Click(Control());
@@ -270,7 +270,7 @@ namespace IS_FOX_Encrypt.Tests
             var seen = new List<string>();
             foreach (var password in new[] { "falsch", "richtig" })
             {
-                seen.AddRange(Answer(() => _ribbon.BtnDatabaseExport_Click(Control()), form =>
+                seen.AddRange(Dialogs.Answer(() => _ribbon.BtnDatabaseExport_Click(Control()), form =>
                 {
                     if (form is EnterpriseAdminPassword prompt)
                     {
@@ -295,7 +295,7 @@ namespace IS_FOX_Encrypt.Tests
             new SmsAccountRepository().SaveSmsAccountId("0815");
             var before = Directory.GetFiles(_folder, "*.xml").ToDictionary(Path.GetFileName, File.ReadAllBytes);
             var export = Path.Combine(_temp, "Datenbank.zip");
-            Answer(() => _ribbon.BtnDatabaseExport_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.BtnDatabaseExport_Click(Control()), form =>
             {
                 var window = (DatabaseExportWindow) form;
                 window.fileTextBox.Text = export;
@@ -307,7 +307,7 @@ namespace IS_FOX_Encrypt.Tests
                 File.Delete(file);
             }
 
-            Answer(() => _ribbon.btnCentralDatabase_Click(Control()), form =>
+            Dialogs.Answer(() => _ribbon.btnCentralDatabase_Click(Control()), form =>
             {
                 var window = (DatabaseImportWindow) form;
                 window.fileTextBox.Text = export;
@@ -324,7 +324,7 @@ namespace IS_FOX_Encrypt.Tests
         [Fact]
         public void J18_Tutorial_FailsAsItsHiddenFontSizeMakesIt()
         {
-            var seen = Answer(() => _ribbon.btnShowTutorial_Click(Control()), form => null);
+            var seen = Dialogs.Answer(() => _ribbon.btnShowTutorial_Click(Control()), form => null);
 
             var message = Assert.Single(seen);
             Assert.StartsWith("MessageBoxForm|" + ResourceHelper.GetResourceValue("ModDialog") + "|" + ResourceHelper.GetResourceValue("OperationNotCompleted"), message);
@@ -368,7 +368,7 @@ namespace IS_FOX_Encrypt.Tests
             field.SetValue(ApplicationWrapper.TheThisAddIn, application);
             try
             {
-                Assert.Empty(Answer(() => _ribbon.BtnExtrasSendErrorlog_Click(Control()), form => null));
+                Assert.Empty(Dialogs.Answer(() => _ribbon.BtnExtrasSendErrorlog_Click(Control()), form => null));
             }
             finally
             {
@@ -410,68 +410,9 @@ namespace IS_FOX_Encrypt.Tests
             return new HostRibbonControl("test", LoadedAddIn.Application.ActiveExplorer());
         }
 
-        private static T Find<T>(Form form, string name) where T : System.Windows.Forms.Control
-        {
-            return (T) form.Controls.Find(name, true).Single();
-        }
-
         private static T Field<T>(object owner, string name)
         {
             return (T) owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Runs the action while a timer answers each modal window it opens, once: answer returns
-        /// the result to close it with, or null to leave it open (message boxes are then closed
-        /// with OK). Returns "Type|caption|text" of every window seen.
-        /// </summary>
-        private static List<string> Answer(System.Action action, Func<Form, DialogResult?> answer)
-        {
-            var seen = new List<string>();
-            var handled = new Dictionary<Form, DateTime>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!form.Visible || !form.Modal)
-                        {
-                            continue;
-                        }
-
-                        if (handled.ContainsKey(form))
-                        {
-                            if (DateTime.Now - handled[form] > TimeSpan.FromSeconds(10))
-                            {
-                                form.DialogResult = DialogResult.Cancel;
-                            }
-
-                            continue;
-                        }
-
-                        handled[form] = DateTime.Now;
-                        var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as string;
-                        seen.Add(form.GetType().Name + "|" + form.Text + "|" + text);
-                        form.BeginInvoke(new System.Action(() =>
-                        {
-                            var result = answer(form);
-                            if (result.HasValue)
-                            {
-                                form.DialogResult = result.Value;
-                            }
-                            else if (text != null)
-                            {
-                                form.DialogResult = DialogResult.OK;
-                            }
-                        }));
-                    }
-                };
-                timer.Start();
-                action();
-            }
-
-            return seen;
         }
     }
 }

@@ -140,7 +140,7 @@ namespace IS_FOX_Encrypt.Tests
             };
             var answered = new List<string>();
 
-            var seen = Answer(() =>
+            var seen = Dialogs.Answer(() =>
             {
                 foreach (var window in windows)
                 {
@@ -187,7 +187,7 @@ namespace IS_FOX_Encrypt.Tests
             var mailId = new MailZipEncryption(configuration).Encrypt(mail, "geheim", false);
             new MailPasswordRepository(new RijndaelManagedCrypter()).Save(mailId, Environment.MachineName + "\\" + Environment.UserName, "geheim");
 
-            var seen = Answer(mail.Send);
+            var seen = Dialogs.Answer(mail.Send);
 
             Assert.Empty(seen);
             Assert.Same(Folder(OlDefaultFolders.olFolderSentMail), mail.Folder);
@@ -201,7 +201,7 @@ namespace IS_FOX_Encrypt.Tests
             var control = new HostRibbonControl("BtnSplitExtrasHelp", new HostExplorer(Folder(OlDefaultFolders.olFolderInbox)));
             Assert.StartsWith("https://", ResourceHelper.GetResourceValue("HelpUrlSafeZipExchange"));
 
-            var seen = Answer(() =>
+            var seen = Dialogs.Answer(() =>
             {
                 _ribbon.BtnSplitExtrasHelp_Click(control);
                 _ribbon.BtnIsfoxOnline_Click(control);
@@ -245,31 +245,6 @@ namespace IS_FOX_Encrypt.Tests
                 AssociatedSmtpAddress = "test@example.com",
                 LicensedSmtpAddresses = new List<string> { "test@example.com" }
             });
-        }
-
-        /// <summary>
-        /// Runs the action; every modal window it opens is recorded as "Type|caption|text" and
-        /// closed.
-        /// </summary>
-        private static List<string> Answer(System.Action action)
-        {
-            var seen = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    {
-                        var text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form);
-                        seen.Add(form.GetType().Name + "|" + form.Text + "|" + text);
-                        form.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-
-            return seen;
         }
 
         private void Keep(string file)
