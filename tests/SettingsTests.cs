@@ -26,7 +26,7 @@ namespace IS_FOX_Encrypt.Tests
     using PolicyOptions = ElreBex.PolicyManager.Logic.ConfigurationOutlook.OptionsClasses;
 
     /// <summary>
-    /// J10, J11, J12, J14, J15, J16, J18 and J22 through the ribbon callbacks of the add-in loaded
+    /// J10, J11, J12, J14, J15, J16, J18, J19 and J22 through the ribbon callbacks of the add-in loaded
     /// into the host Outlook. The store (the XML files of the local folder) and the Outlook
     /// configuration in memory are put back as they were afterwards.
     /// </summary>
@@ -252,6 +252,15 @@ namespace IS_FOX_Encrypt.Tests
 
             Assert.Equal(2, seen.Count);
             Assert.All(seen, s => Assert.EndsWith("|" + SettingsStrings.UpdaterNotFoundTitle + "|" + SettingsStrings.UpdaterNotFound, s));
+        }
+
+        [Fact]
+        public void J19_Info_WithoutLicence_ShowsTheInvalidLicenceMessage_ThenTheVersionWindow()
+        {
+            var seen = Dialogs.Answer(() => _ribbon.BtnExtrasInfo_Click(Control()));
+
+            Assert.Equal(new[] { "MessageBoxForm", nameof(VersionWindow) }, seen.Select(s => s.Split('|')[0]));
+            Assert.EndsWith("|" + new EncryptLicenseInvalidUiProvider().Create(), seen[0]);
         }
 
         [Fact]
