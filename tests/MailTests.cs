@@ -2,6 +2,7 @@ namespace IS_FOX_Encrypt.Tests
 {
     using System;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -281,15 +282,39 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J7_PasswordOfAnotherUser_IsRefusedToAUserWithoutAdminRights()
+        public void J7_PasswordOfAnotherUser_IsShownToAnAdminAndRefusedToAUserWithoutAdminRights()
         {
             var mail = NewComposeMail("a@example.com");
             var mailId = new MailZipEncryption(_configuration).Encrypt(mail, "geheim", false);
-            new MailPasswordRepository(new RijndaelManagedCrypter()).Save(mailId, "ANDERER-PC\\kollege", "geheim");
+            SaveAsAnotherUser(mailId, "geheim");
+            string shown = null;
 
+            var seenByAdmin = Dialogs.Answer(() => _ribbon.prefPasswordButton_onAction(Control(mail.GetInspector)), form =>
+            {
+                shown = (form as PreferredPasswordWindow)?.PasswordTextBox.Text;
+                return null;
+            });
             var seen = WithoutAdminRights(() => Dialogs.Answer(() => _ribbon.prefPasswordButton_onAction(Control(mail.GetInspector)), form => null));
 
+            Assert.True(shown == "geheim", "windows: " + string.Join(", ", seenByAdmin));
             Assert.Equal(ResourceHelper.GetResourceValue("This_password_was_saved_from_another_user"), Assert.Single(seen).Split('|')[2]);
+        }
+
+        /// <summary>
+        /// Stores the mail's password as the add-in of another Windows user of this machine does:
+        /// in a process of its own under that user's name (Mono takes it from USER).
+        /// </summary>
+        private void SaveAsAnotherUser(string mailId, string password)
+        {
+            var script = Path.Combine(_folder, "AndererBenutzer.cs");
+            File.WriteAllText(script, $"new {typeof(MailPasswordRepository).FullName}(new {typeof(RijndaelManagedCrypter).FullName}()).Save(\"{mailId}\", @\"{Environment.MachineName}\\kollege\", \"{password}\");");
+            var start = new ProcessStartInfo("csharp", $"-r:{typeof(MailPasswordRepository).Assembly.Location} {script}") { UseShellExecute = false };
+            start.EnvironmentVariables["USER"] = "kollege";
+            using (var process = Process.Start(start))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
         }
 
         /// <summary>

@@ -51,7 +51,7 @@ namespace IS_FOX_Encrypt.Tests
             var saved = (ConfigurationClassOutlook) new XmlSerializer(typeof(ConfigurationClassOutlook)).Deserialize(new StringReader(_configurationXml));
             foreach (var property in typeof(ConfigurationClassOutlook).GetProperties().Where(p => p.CanWrite))
             {
-                property.SetValue(_configuration, property.GetValue(saved));
+                property.SetValue(ConfigurationManager.Instance.GetConfigurationClass(), property.GetValue(saved));
             }
 
             foreach (var file in Directory.GetFiles(_folder, "*.xml").Where(f => !_store.ContainsKey(f)))
@@ -299,9 +299,11 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J16_ExportFile_ImportsBackIntoAnEmptyStore()
+        public void J16_ExportFile_ImportsBackIntoAnEmptyStore_AndItsConfigurationIsInUse()
         {
             new SmsAccountRepository().SaveSmsAccountId("0815");
+            _configuration.EncryptedEmailText = "Exportiert";
+            ConfigurationManager.Instance.SaveConfigurationClass(ApplicationCaption.ConfigFileName(), false);
             var before = Directory.GetFiles(_folder, "*.xml").ToDictionary(Path.GetFileName, File.ReadAllBytes);
             var export = Path.Combine(_temp, "Datenbank.zip");
             Dialogs.Answer(() => _ribbon.BtnDatabaseExport_Click(Control()), form =>
@@ -311,6 +313,7 @@ namespace IS_FOX_Encrypt.Tests
                 window.exportButton.PerformClick();
                 return null;
             });
+            _configuration.EncryptedEmailText = "Nach dem Export";
             foreach (var file in Directory.GetFiles(_folder, "*.xml"))
             {
                 File.Delete(file);
@@ -328,6 +331,13 @@ namespace IS_FOX_Encrypt.Tests
             Assert.Equal(before.Keys.OrderBy(k => k), after.Keys.OrderBy(k => k));
             Assert.All(before, file => Assert.Equal(file.Value, after[file.Key]));
             Assert.Contains(SmsAccountRepository.FileName, after.Keys);
+            string shown = null;
+            Dialogs.Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
+            {
+                shown = ((EncryptSettings) form).TbEncryptedEmailTextText;
+                return DialogResult.Cancel;
+            });
+            Assert.Equal("Exportiert", shown);
         }
 
         [Fact]

@@ -7,8 +7,9 @@ namespace ElreBex.Encrypt.DbAccessLayer
 
     /// <summary>
     /// Encrypts the store's secrets (licence records, passwords) with Rijndael (AES-256, CBC). The
-    /// key is derived from the Windows user and machine, so the store only opens for the user who
-    /// wrote it. Each text gets its own random IV, which is kept in front of the cipher text.
+    /// key is the same for every user and machine, so every user of the store and an importing
+    /// client read the same records. Each text gets its own random IV, which is kept in front of
+    /// the cipher text.
     /// </summary>
     public class RijndaelManagedCrypter
     {
@@ -54,7 +55,7 @@ namespace ElreBex.Encrypt.DbAccessLayer
         {
             var rijndael = new RijndaelManaged { KeySize = KeySize, BlockSize = BlockSize, Mode = CipherMode.CBC, Padding = PaddingMode.PKCS7 };
             byte[] salt = Encoding.UTF8.GetBytes(typeof(RijndaelManagedCrypter).FullName);
-            using (var keyBytes = new Rfc2898DeriveBytes(Environment.UserName + "@" + Environment.MachineName, salt, 1000))
+            using (var keyBytes = new Rfc2898DeriveBytes(typeof(RijndaelManagedCrypter).Name, salt, 1000))
                 rijndael.Key = keyBytes.GetBytes(KeySize / 8);
             return rijndael;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using ElreBex.PolicyManager.Logic.Configuration;
 using ICSharpCode.SharpZipLib.Zip;
 using IS_FOX_Encrypt;
 
@@ -8,7 +9,7 @@ namespace ElreBex.Encrypt.Logic.GUI
 {
     /// <summary>
     /// Reads a database export (a ZIP of the store's XML files) into the local folder; files of the
-    /// same name are replaced.
+    /// same name are replaced, and the imported configuration is the one in use.
     /// </summary>
     public class DatabaseImportWindow : DatabaseFileWindow
     {
@@ -38,6 +39,7 @@ namespace ElreBex.Encrypt.Logic.GUI
                         input.CopyTo(output);
                 }
             }
+            ConfigurationManager.Instance.ReloadConfigurationClass();
         }
     }
 }

@@ -4,8 +4,8 @@ namespace ElreBex.PolicyManager.Logic.Configuration
     using ElreBex.Shared.Data;
 
     /// <summary>
-    /// Reads the Outlook configuration file once and hands out that one object, so changes made
-    /// through it are what SaveConfigurationClass writes.
+    /// Reads the Outlook configuration file once (again after ReloadConfigurationClass) and hands
+    /// out that one object, so changes made through it are what SaveConfigurationClass writes.
     /// </summary>
     public class ConfigurationHandler : IConfigurationHandler
     {
@@ -29,6 +29,14 @@ namespace ElreBex.PolicyManager.Logic.Configuration
         {
             SaveConfigurationOutlook.WriteCfgOutlook(
                 new XmlSerializerWithOptionInstance().Serialize(GetConfigurationClass()), fileName, append);
+        }
+
+        public void ReloadConfigurationClass()
+        {
+            lock (_sync)
+            {
+                _configurationClass = null;
+            }
         }
     }
 }

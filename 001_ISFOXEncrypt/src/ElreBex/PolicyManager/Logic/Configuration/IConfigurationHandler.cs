@@ -10,5 +10,7 @@ namespace ElreBex.PolicyManager.Logic.Configuration
         ConfigurationClassOutlook GetConfigurationClass();
 
         void SaveConfigurationClass(string fileName, bool append);
+
+        void ReloadConfigurationClass();
     }
 }
