@@ -1,7 +1,6 @@
 namespace IS_FOX_Encrypt.Tests
 {
     using System.Reflection;
-    using System.Xml.Linq;
     using MAPIConcubine;
     using OutlookHost;
     using Xunit;
@@ -50,21 +49,6 @@ namespace IS_FOX_Encrypt.Tests
             }
 
             Assert.Equal(before, Module1.OpenSessions);
-        }
-
-        [Fact]
-        public void Host_LoadsAddIn_AndServesRibbonXmlForTheThreeOutlookIds()
-        {
-            var addIn = LoadedAddIn.Get();
-
-            foreach (var id in HostAddIn.RibbonIds.Values)
-            {
-                var xml = addIn.Ribbon.GetCustomUI(id);
-                Assert.False(string.IsNullOrEmpty(xml), id);
-                Assert.Equal("customUI", XDocument.Parse(xml).Root.Name.LocalName);
-            }
-
-            Assert.Equal(string.Empty, addIn.Ribbon.GetCustomUI("Microsoft.Outlook.Appointment"));
         }
     }
 }

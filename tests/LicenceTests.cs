@@ -216,9 +216,10 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J20_LicenceWindow_OpensAndRefusesATypedKey()
+        public void J20_LicenceWindow_OpensWithTheAddInsTitleAndRefusesATypedKey()
         {
             string error = null;
+            string title = null;
 
             var seen = Dialogs.Answer(() => _ribbon.BtnExtrasEnterLicense_Click(new HostRibbonControl("test", null)), form =>
             {
@@ -227,6 +228,7 @@ namespace IS_FOX_Encrypt.Tests
                     return null;
                 }
 
+                title = Dialogs.Find<Label>(form, "labelTitle").Text;
                 Dialogs.Find<Button>(form, "btnEnterLicense").PerformClick();
                 Dialogs.Find<TextBox>(form, "textLicense").Text = "ABCD-EFGH-IJKL-MNOP";
                 Dialogs.Find<Button>(form, "btnApply").PerformClick();
@@ -236,6 +238,7 @@ namespace IS_FOX_Encrypt.Tests
             });
 
             Assert.Equal(nameof(YKE), Assert.Single(seen).Split('|')[0]);
+            Assert.Equal("License information for IS_FOX_Encrypt.", title);
             Assert.Equal("The license could not be read.", error);
             Assert.False(EncryptLicenseFactory.GetEncryptLicense().IsValid());
         }

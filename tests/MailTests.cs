@@ -199,15 +199,18 @@ namespace IS_FOX_Encrypt.Tests
         [Fact]
         public void J8_WrongPassword_IsRefusedAndTheMailStaysEncrypted()
         {
+            _configuration.ZipDefaultEncryption = PolicyOptions.ZipDefaultEncryption.ZipCrypto;
             var mail = NewComposeMail("a@example.com");
             new MailZipEncryption(_configuration).Encrypt(mail, "richtig", false);
             var body = mail.Body;
+            // A wrong password that passes ZipCrypto's check byte and fails later, in the inflater.
+            var wrong = Enumerable.Range(0, 10000).Select(i => "falsch" + i).First(p => FailsInTheInflater(Assert.Single(mail.Attachments.List).Content, p));
 
             var seen = Dialogs.Answer(() => Gui().Decryption(mail), form =>
             {
                 if (form is PasswordWindow window)
                 {
-                    window.Password = "falsch";
+                    window.Password = wrong;
                     return DialogResult.OK;
                 }
 
@@ -257,6 +260,7 @@ namespace IS_FOX_Encrypt.Tests
             Assert.Equal(new[] { "Vertrag.pdf", "Notiz.txt" }, entries.Keys);
             Assert.Equal(SecondAttachment, entries["Notiz.txt"].Value);
             Assert.Equal(MailText, mail.Body);
+            Assert.NotEmpty(mail.EntryID);
             Assert.Equal(password, new MailPasswordRepository(new RijndaelManagedCrypter()).Find(MailZipEncryption.GetMailId(mail)).Password);
         }
 
@@ -395,6 +399,19 @@ namespace IS_FOX_Encrypt.Tests
             }
 
             return entries;
+        }
+
+        private static bool FailsInTheInflater(byte[] content, string password)
+        {
+            try
+            {
+                ReadZip(content, password);
+                return false;
+            }
+            catch (Exception e)
+            {
+                return e is ICSharpCode.SharpZipLib.SharpZipBaseException && !(e is ZipException);
+            }
         }
 
         private void Keep(string file)

@@ -7,7 +7,7 @@ using ElreBex.Encrypt.Logic.Shared;
 using ElreBex.PolicyManager.Logic.Configuration;
 using ElreBex.PolicyManager.Logic.ConfigurationOutlook;
 using ElreBex.Shared.Security;
-using ICSharpCode.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib;
 using IS_FOX_Encrypt;
 using Microsoft.Office.Interop.Outlook;
 
@@ -72,7 +72,7 @@ namespace ElreBex.Encrypt.Logic.GUI
         if (!new MailZipEncryption(configuration).Decrypt(mailItem, password))
           ElreBexMessageBox.Show("Die E-Mail enthält kein verschlüsseltes ZIP-Archiv.", "E-Mail entschlüsseln", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
       }
-      catch (ZipException)
+      catch (SharpZipBaseException)
       {
         ElreBexMessageBox.Show("Das Passwort ist falsch. Die E-Mail wurde nicht entschlüsselt.", "E-Mail entschlüsseln", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }

@@ -51,8 +51,9 @@ namespace ElreBex.Encrypt.Logic.Service
     /// <summary>
     /// Replaces the attachments with one password ZIP. Unless only the attachments are asked for,
     /// the mail text goes in as well when AlwaysEncryptFullMail is on (and is replaced by the
-    /// encrypted-mail text), and a plain-text copy when IncludeMailAsTxt is on. Returns the mail's
-    /// id, or null when there is nothing to encrypt (the mail is then left as it was).
+    /// encrypted-mail text), and a plain-text copy when IncludeMailAsTxt is on. The mail is saved,
+    /// as Decrypt does. Returns the mail's id, or null when there is nothing to encrypt (the mail
+    /// is then left as it was).
     /// </summary>
     public string Encrypt(MailItem mailItem, string password, bool attachmentsOnly)
     {
@@ -106,6 +107,7 @@ namespace ElreBex.Encrypt.Logic.Service
           using (ComReleaseWrapper<UserProperty> marker = (properties.ComObject.Find(MailZipEncryption.MarkerName) ?? properties.ComObject.Add(MailZipEncryption.MarkerName, OlUserPropertyType.olText)).WithComCleanup<UserProperty>())
             marker.ComObject.Value = mailId;
         }
+        mailItem.Save();
         return mailId;
       }
       finally
@@ -133,7 +135,7 @@ namespace ElreBex.Encrypt.Logic.Service
     /// <summary>
     /// Opens the mail's password ZIP and puts its files back as attachments and its mail text
     /// back as the body. Every entry is read before the mail is touched, so a wrong password
-    /// (ZipException) leaves the mail as it was. Returns false when the mail has no encrypted ZIP.
+    /// (SharpZipBaseException) leaves the mail as it was. Returns false when the mail has no encrypted ZIP.
     /// </summary>
     public bool Decrypt(MailItem mailItem, string password)
     {

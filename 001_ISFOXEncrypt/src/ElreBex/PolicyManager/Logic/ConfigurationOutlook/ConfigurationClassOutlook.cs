@@ -2,7 +2,6 @@ namespace ElreBex.PolicyManager.Logic.ConfigurationOutlook
 {
     using System.IO;
     using System.Xml.Serialization;
-    using ElreBex.Shared.Data;
     using IS_FOX_Encrypt;
 
     /// <summary>
@@ -33,15 +32,6 @@ namespace ElreBex.PolicyManager.Logic.ConfigurationOutlook
             {
                 return (ConfigurationClassOutlook) new XmlSerializer(typeof(ConfigurationClassOutlook)).Deserialize(reader);
             }
-        }
-
-        /// <summary>
-        /// Writes this configuration over the configuration file.
-        /// </summary>
-        public void SaveConfigOutlook()
-        {
-            SaveConfigurationOutlook.WriteCfgOutlook(new XmlSerializerWithOptionInstance().Serialize(this),
-                ApplicationCaption.ConfigFileName(), false);
         }
     }
 }
