@@ -144,6 +144,32 @@ namespace IS_FOX_Encrypt.Tests
             Assert.Equal(2, mail.Attachments.Count);
         }
 
+        /// <summary>
+        /// A centrally managed client whose mail and profile have no account skips the address
+        /// step and encrypts.
+        /// </summary>
+        [Fact]
+        public void J5_NoAccount_CentrallyManaged_Encrypts()
+        {
+            Keep(Path.Combine(LocalStorage.GetLocalFolder(), ConfigurationHelper.ConfigFileName));
+            new Configuration { CentrallyManaged = true }.Save();
+            var mail = NewComposeMail("a@example.com");
+            mail.SendUsingAccount = null;
+            var accounts = LoadedAddIn.Application.Session.Accounts.List;
+            var kept = accounts.ToList();
+            accounts.Clear();
+            try
+            {
+                EncryptThroughRibbon(mail);
+            }
+            finally
+            {
+                accounts.AddRange(kept);
+            }
+
+            Assert.Equal(MailZipEncryption.ZipFileName, Assert.Single(mail.Attachments.List).FileName);
+        }
+
         [Fact]
         public void J5_SmsOption_SendsThePasswordToTheSmsGateway()
         {

@@ -74,6 +74,22 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
+        /// A private key blob that starts after other bytes keeps its private exponent.
+        /// </summary>
+        [Fact]
+        public void RsaPrivateKeyBlob_AtAnOffset_ReadsThePrivateExponent()
+        {
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(512))
+            {
+                byte[] blob = rsa.ExportCspBlob(true);
+                byte[] buffer = new byte[5 + blob.Length];
+                blob.CopyTo(buffer, 5);
+                RsaPrivateCrtKeyParameters key = RsaPrivateCrtKeyParameters.FromPrivateKeyBlob(buffer, 5);
+                Assert.Equal(new BigInteger(1, rsa.ExportParameters(true).D), key.Exponent);
+            }
+        }
+
+        /// <summary>
         /// J27: MD5 of known inputs, fed whole and in odd pieces, against the framework's MD5.
         /// </summary>
         [Fact]

@@ -99,7 +99,7 @@ namespace A
                     // Newobj allocates the object and runs the constructor on it.
                     generator.Emit(OpCodes.Newobj, target);
                     generator.Emit(OpCodes.Ret);
-                    Delegate proxy = dynamicMethod.CreateDelegate(proxyType);
+                    Delegate proxy = dynamicMethod.CreateDelegate(field.FieldType);
                     // A field that cannot take the delegate is left unset, and the loop goes on.
                     field.SetValue(null, proxy);
                 }

@@ -119,7 +119,7 @@ namespace A
                         // field gets a plain Call, which does no virtual dispatch.
                         generator.Emit(field.IsFamilyOrAssembly ? OpCodes.Callvirt : OpCodes.Call, target);
                         generator.Emit(OpCodes.Ret);
-                        proxy = dynamicMethod.CreateDelegate(proxyType);
+                        proxy = dynamicMethod.CreateDelegate(field.FieldType);
                     }
                     field.SetValue(null, proxy);
                 }

@@ -101,7 +101,7 @@ namespace A
                     // in argument 0.
                     generator.Emit(OpCodes.Call, target);
                     generator.Emit(OpCodes.Ret);
-                    Delegate proxy = dynamicMethod.CreateDelegate(proxyType);
+                    Delegate proxy = dynamicMethod.CreateDelegate(field.FieldType);
                     // A field that cannot take the delegate is left unset, and the loop goes on.
                     field.SetValue(null, proxy);
                 }

@@ -153,10 +153,10 @@ namespace IS_FOX_Encrypt
                 using (ComReleaseWrapper<Accounts> accounts = applicationNamespace.ComObject.Accounts.WithComCleanup<Accounts>())
                 {
                   // This name is only used in the log line below. The display name is the fallback
-                  // when there is no SMTP address.
-                  string accountName = activeAccount.ComObject.SmtpAddress;
+                  // when there is no SMTP address; with no active account it is empty.
+                  string accountName = activeAccount.ComObject?.SmtpAddress;
                   if (accountName == null)
-                    accountName = activeAccount.ComObject.DisplayName;
+                    accountName = activeAccount.ComObject?.DisplayName;
                   LogHelper.Info("LiseButtonOnAction exch_cpl_ics_for_msg: " + accountName + "; count_accounts: ");
                   ConfigurationClassOutlook configurationClass = ConfigurationManager.Instance.GetConfigurationClass();
                   // The presenter is built before the licence checks, but it is only read in the

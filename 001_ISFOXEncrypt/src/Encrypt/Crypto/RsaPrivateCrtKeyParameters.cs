@@ -173,7 +173,7 @@ namespace Encrypt.Crypto
                 position += halfLength;
 
                 byte[] privateExponentBytes = new byte[modulusLength];
-                if (position + modulusLength + offset <= blob.Length)
+                if (position + modulusLength <= blob.Length)
                 {
                     Array.Copy(blob, position, privateExponentBytes, 0, modulusLength);
                     Array.Reverse(privateExponentBytes);
