@@ -19,8 +19,9 @@ namespace IS_FOX_Encrypt.Tests
     using Xunit;
 
     /// <summary>
-    /// J13, J20, J21, J23 and the licence model, in the host Outlook. Each test sets up the licence
-    /// store it needs (none, or a record it stores itself); the store file is put back afterwards.
+    /// The licence model, the licence windows and the configuration update, in the host Outlook. Each
+    /// test sets up the licence store it needs (none, or a record it stores itself); the store file is
+    /// put back afterwards.
     /// </summary>
     public class LicenceTests : IDisposable
     {
@@ -62,7 +63,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J23_NoLicence_EncryptButtonShowsTheInvalidLicenceMessageAndStops()
+        public void NoLicence_EncryptButtonShowsTheInvalidLicenceMessageAndStops()
         {
             // The start-up check's outcome for a shown add-in; the licence store is empty.
             ApplicationWrapper.TheThisAddIn.Visible = true;
@@ -76,7 +77,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J23_BasicLicence_EncryptButtonShowsTheBasicVersionHintAndStops()
+        public void BasicLicence_EncryptButtonShowsTheBasicVersionHintAndStops()
         {
             ApplicationWrapper.TheThisAddIn.Visible = true;
             Store(LicenseVersionType.Basic, DateTime.Today.AddDays(30));
@@ -124,7 +125,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J21_ManageLicence_AssignsTheChosenAddressToTheLicence()
+        public void ManageLicence_AssignsTheChosenAddressToTheLicence()
         {
             Store(LicenseVersionType.Single, DateTime.Today.AddDays(30));
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
@@ -151,7 +152,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J21_ManageLicence_FullAccess_NewAddressRequest_EndsWithTheServersRefusal()
+        public void ManageLicence_FullAccess_NewAddressRequest_EndsWithTheServersRefusal()
         {
             Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30), "CODE-42");
             LoadedAddIn.Application.Session.Accounts.List.Add(new HostAccount("Zweites Konto", "second@example.com"));
@@ -179,7 +180,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J21_ChosenAddress_IsAssociatedWithTheMultiLicence_ButNotWithAnotherOwnersSingleLicence()
+        public void ChosenAddress_IsAssociatedWithTheMultiLicence_ButNotWithAnotherOwnersSingleLicence()
         {
             Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30));
 
@@ -198,7 +199,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J13_UpdatesConfigButton_WarnsThenEndsWithTheServersRefusal()
+        public void UpdatesConfigButton_WarnsThenEndsWithTheServersRefusal()
         {
             Store(LicenseVersionType.Multi, DateTime.Today.AddDays(30), "BASE-1");
             EncryptApplication.Instance.WaitForConfigurationUpdateCheck = true;
@@ -216,7 +217,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J20_LicenceWindow_OpensWithTheAddInsTitleAndRefusesATypedKey()
+        public void LicenceWindow_OpensWithTheAddInsTitleAndRefusesATypedKey()
         {
             string error = null;
             string title = null;

@@ -23,8 +23,8 @@ namespace IS_FOX_Encrypt.Tests
     using PolicyOptions = ElreBex.PolicyManager.Logic.ConfigurationOutlook.OptionsClasses;
 
     /// <summary>
-    /// J5 (encrypt the mail being written), J6 (password ZIP of the attachments), J7 (stored
-    /// password) and J8 (decrypt) through the ribbon callbacks, in the host Outlook, with a valid
+    /// Encrypting the mail being written, the password ZIP of the attachments, the stored
+    /// password and decryption through the ribbon callbacks, in the host Outlook, with a valid
     /// licence for the host's account stored by the test. The test's files in the local folder (the
     /// licence store, the password store) are put back as they were afterwards.
     /// </summary>
@@ -86,7 +86,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J5_Encrypt_PutsBothAttachmentsAndTheTextIntoOneAesZip_SetsTheTextAndStoresThePassword()
+        public void Encrypt_PutsBothAttachmentsAndTheTextIntoOneAesZip_SetsTheTextAndStoresThePassword()
         {
             var mail = NewComposeMail("a@example.com", "b@example.com");
 
@@ -106,7 +106,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J5_ZipCryptoSetting_MakesAZipCryptoArchive()
+        public void ZipCryptoSetting_MakesAZipCryptoArchive()
         {
             _configuration.ZipDefaultEncryption = PolicyOptions.ZipDefaultEncryption.ZipCrypto;
             var mail = NewComposeMail("a@example.com");
@@ -120,7 +120,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J5_Cancel_LeavesTheMailAsItWas()
+        public void Cancel_LeavesTheMailAsItWas()
         {
             var mail = NewComposeMail("a@example.com", "b@example.com");
 
@@ -134,7 +134,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J5_NoRecipients_ShowsTheNoRecipientsMessage()
+        public void NoRecipients_ShowsTheNoRecipientsMessage()
         {
             var mail = NewComposeMail();
 
@@ -149,7 +149,7 @@ namespace IS_FOX_Encrypt.Tests
         /// step and encrypts.
         /// </summary>
         [Fact]
-        public void J5_NoAccount_CentrallyManaged_Encrypts()
+        public void NoAccount_CentrallyManaged_Encrypts()
         {
             Keep(Path.Combine(LocalStorage.GetLocalFolder(), ConfigurationHelper.ConfigFileName));
             new Configuration { CentrallyManaged = true }.Save();
@@ -171,7 +171,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J5_SmsOption_SendsThePasswordToTheSmsGateway()
+        public void SmsOption_SendsThePasswordToTheSmsGateway()
         {
             var smsFolder = Path.Combine(LocalStorage.GetLocalFolder(), "Sms");
             var before = Directory.Exists(smsFolder) ? Directory.GetFiles(smsFolder) : new string[0];
@@ -207,7 +207,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J8_Decryption_PutsBackTheAttachmentsAndTheTextByteForByte()
+        public void Decryption_PutsBackTheAttachmentsAndTheTextByteForByte()
         {
             var mail = NewComposeMail("a@example.com");
             EncryptThroughRibbon(mail);
@@ -223,7 +223,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J8_WrongPassword_IsRefusedAndTheMailStaysEncrypted()
+        public void WrongPassword_IsRefusedAndTheMailStaysEncrypted()
         {
             _configuration.ZipDefaultEncryption = PolicyOptions.ZipDefaultEncryption.ZipCrypto;
             var mail = NewComposeMail("a@example.com");
@@ -250,7 +250,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J8_NotEncryptedMail_ShowsTheNotEncryptedMessage()
+        public void NotEncryptedMail_ShowsTheNotEncryptedMessage()
         {
             var mail = NewComposeMail("a@example.com");
             var explorer = new HostExplorer(LoadedAddIn.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderInbox));
@@ -265,7 +265,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J6_ZipPassword_ProtectsTheAttachmentsWithAZipThatOpensWithItsPassword()
+        public void ZipPassword_ProtectsTheAttachmentsWithAZipThatOpensWithItsPassword()
         {
             var mail = NewComposeMail("a@example.com");
             string password = null;
@@ -291,7 +291,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J7_StoredPassword_IsShownToTheUserWhoStoredIt()
+        public void StoredPassword_IsShownToTheUserWhoStoredIt()
         {
             var mail = NewComposeMail("a@example.com");
             var password = EncryptThroughRibbon(mail);
@@ -312,7 +312,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J7_PasswordOfAnotherUser_IsShownToAnAdminAndRefusedToAUserWithoutAdminRights()
+        public void PasswordOfAnotherUser_IsShownToAnAdminAndRefusedToAUserWithoutAdminRights()
         {
             var mail = NewComposeMail("a@example.com");
             var mailId = new MailZipEncryption(_configuration).Encrypt(mail, "geheim", false);

@@ -12,7 +12,7 @@ namespace IS_FOX_Encrypt.Tests
     using Xunit;
 
     /// <summary>
-    /// J24-J28: the protection library in namespace A, the RSA code, Md5Digest and the licence
+    /// The protection library in namespace A, the RSA code, Md5Digest and the licence
     /// text helper. Library parts run as far as the hidden-value stand-in (every DOE/EOE value
     /// empty or 0) lets them; no test calls a loop that steps by a hidden value. Records that a
     /// QJE writes to the local folder are removed afterwards.
@@ -35,7 +35,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J27: a generated pair; private-key encryption, public-key decryption, both from key bytes.
+        /// a generated pair; private-key encryption, public-key decryption, both from key bytes.
         /// </summary>
         [Fact]
         public void RsaBlockCipher_RoundTripsDataThroughGeneratedKeyBytes()
@@ -90,7 +90,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J27: MD5 of known inputs, fed whole and in odd pieces, against the framework's MD5.
+        /// MD5 of known inputs, fed whole and in odd pieces, against the framework's MD5.
         /// </summary>
         [Fact]
         public void Md5Digest_GivesMd5OfKnownInputs()
@@ -120,7 +120,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J28: "name=value" parts separated by ';'.
+        /// "name=value" parts separated by ';'.
         /// </summary>
         [Fact]
         public void LicenseUtility_ConvertUserDataToDictionary_SplitsText()
@@ -133,7 +133,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J24 KeyValidator: the key size is the key header times a hidden factor (0), so the
+        /// KeyValidator: the key size is the key header times a hidden factor (0), so the
         /// alphabet decoding is chosen; it strips a hidden (empty) separator, which throws inside
         /// DecodeFromAlphabet and gives null, and reading the null data's length throws. No key
         /// validates, and the licence is not in force.
@@ -152,7 +152,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J24 QJE (the licence window's Import): no public key ships, so an entered text does
+        /// QJE (the licence window's Import): no public key ships, so an entered text does
         /// not verify and the licence stays not in force; nothing is stored.
         /// </summary>
         [Fact]
@@ -168,7 +168,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J24 TrialState: its type initializer builds the base date from three hidden values
+        /// TrialState: its type initializer builds the base date from three hidden values
         /// (0, 0, 0), which is no date, so no TrialState can be made.
         /// </summary>
         [Fact]
@@ -179,7 +179,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J24 ValueStore: values are written through the QJE record (the hidden separator is
+        /// ValueStore: values are written through the QJE record (the hidden separator is
         /// empty, so the record is the bare UTF-16 text); reading a non-empty record back stops at
         /// the token restore, which replaces an empty hidden token. An empty table stores a
         /// 2-byte record that reads back empty.
@@ -201,7 +201,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J24 ProtectedLicenseProvider: at run time an unregistered type gets no licence; a
+        /// ProtectedLicenseProvider: at run time an unregistered type gets no licence; a
         /// registered one without a key has its (absent) key checked by U(), which fails, and is
         /// handed out with that unverified data. At design time a key saved in the context
         /// becomes the key.
@@ -224,7 +224,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J25 ClientRegistration: its type initializer builds the open-end date from three
+        /// ClientRegistration: its type initializer builds the open-end date from three
         /// hidden values (0, 0, 0), which is no date, so neither a registration nor Read runs.
         /// </summary>
         [Fact]
@@ -236,7 +236,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         /// <summary>
-        /// J26 DebuggerDetection: no debugger is reported (every result is a hidden value, 0 =
+        /// DebuggerDetection: no debugger is reported (every result is a hidden value, 0 =
         /// false); here the Windows library lookup fails and is swallowed.
         /// </summary>
         [Fact]

@@ -26,7 +26,7 @@ namespace IS_FOX_Encrypt.Tests
     using PolicyOptions = ElreBex.PolicyManager.Logic.ConfigurationOutlook.OptionsClasses;
 
     /// <summary>
-    /// J10, J11, J12, J14, J15, J16, J18, J19 and J22 through the ribbon callbacks of the add-in loaded
+    /// The settings dialogs and the extras menu through the ribbon callbacks of the add-in loaded
     /// into the host Outlook. The store (the XML files of the local folder) and the Outlook
     /// configuration in memory are put back as they were afterwards.
     /// </summary>
@@ -68,7 +68,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J10_SavedSettings_ComeBackOnTheNextOpening_AndChangeHowTheMailIsEncrypted()
+        public void SavedSettings_ComeBackOnTheNextOpening_AndChangeHowTheMailIsEncrypted()
         {
             Dialogs.Answer(() => _ribbon.BtnEncryptSettings_Click(Control()), form =>
             {
@@ -108,7 +108,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J10_Reset_RestoresTheDefaultsAndSavesThem()
+        public void Reset_RestoresTheDefaultsAndSavesThem()
         {
             var defaults = new ConfigurationClassOutlook();
             _configuration.ZipPasswordLength = 9;
@@ -136,7 +136,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J10_CentralPolicy_LocksWhatItForbidsAndNothingElse()
+        public void CentralPolicy_LocksWhatItForbidsAndNothingElse()
         {
             new Configuration { CentrallyManaged = true }.Save();
             _configuration.AttachmentHandlingAllowed = false;
@@ -156,7 +156,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J11_SmsSettingsAndSmsTexts_AreSavedIntoTheConfiguration()
+        public void SmsSettingsAndSmsTexts_AreSavedIntoTheConfiguration()
         {
             Dialogs.Answer(() => _ribbon.BtnSmsSettings_Click(Control()), form =>
             {
@@ -184,7 +184,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J11_SmsAccount_IsStored_ButTheStatusIsRefreshedOnlyAsTheHiddenResultSays()
+        public void SmsAccount_IsStored_ButTheStatusIsRefreshedOnlyAsTheHiddenResultSays()
         {
             File.Delete(Path.Combine(_folder, SmsAccountRepository.FileName));
             _configuration.Sms.SmsAccountId = string.Empty;
@@ -217,7 +217,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J12_PasswordManagement_ShowsAUserWithoutAdminRightsOnlyTheirOwnPasswords()
+        public void PasswordManagement_ShowsAUserWithoutAdminRightsOnlyTheirOwnPasswords()
         {
             var repository = new MailPasswordRepository(new RijndaelManagedCrypter());
             repository.Save("mail-eigen", Environment.MachineName + "\\" + Environment.UserName, "eigenes");
@@ -242,7 +242,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J14_UpdateButtons_ReportTheUpdaterMissingAtTheHiddenPath()
+        public void UpdateButtons_ReportTheUpdaterMissingAtTheHiddenPath()
         {
             var seen = Dialogs.Answer(() =>
             {
@@ -255,7 +255,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J19_Info_WithoutLicence_ShowsTheInvalidLicenceMessage_ThenTheVersionWindow()
+        public void Info_WithoutLicence_ShowsTheInvalidLicenceMessage_ThenTheVersionWindow()
         {
             var seen = Dialogs.Answer(() => _ribbon.BtnExtrasInfo_Click(Control()));
 
@@ -264,7 +264,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J15_EnterpriseExport_OpensOnlyForTheMatchingAdminPassword()
+        public void EnterpriseExport_OpensOnlyForTheMatchingAdminPassword()
         {
             new Configuration { IsNonEnterprise = false }.Save();
             _configuration.AdminGuid = "admin-1";
@@ -299,7 +299,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J16_ExportFile_ImportsBackIntoAnEmptyStore_AndItsConfigurationIsInUse()
+        public void ExportFile_ImportsBackIntoAnEmptyStore_AndItsConfigurationIsInUse()
         {
             new SmsAccountRepository().SaveSmsAccountId("0815");
             _configuration.EncryptedEmailText = "Exportiert";
@@ -341,7 +341,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J18_Tutorial_FailsAsItsHiddenFontSizeMakesIt()
+        public void Tutorial_FailsAsItsHiddenFontSizeMakesIt()
         {
             var seen = Dialogs.Answer(() => _ribbon.btnShowTutorial_Click(Control()), form => null);
 
@@ -350,7 +350,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J18_QuickStartPresenter_SavesDoNotShowAgain_AndReportsAMissingHelpFile()
+        public void QuickStartPresenter_SavesDoNotShowAgain_AndReportsAMissingHelpFile()
         {
             var view = new QuickStartView();
             var presenter = new QuickStartPresenter(view, new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig());
@@ -377,9 +377,9 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J22_ErrorLogMail_CarriesThePackedLog()
+        public void ErrorLogMail_CarriesThePackedLog()
         {
-            var marker = "J22 " + Guid.NewGuid();
+            var marker = "ErrorLog " + Guid.NewGuid();
             Logger.Error(marker);
             var application = new RecordingApplication();
             var field = typeof(ThisAddIn).GetField("_outlookapplication", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -25,8 +25,8 @@ namespace IS_FOX_Encrypt.Tests
     using Xunit;
 
     /// <summary>
-    /// J1 (start-up), J2 (ribbon XML and callbacks), J3 (explorer tracking), J4 (start-up check's
-    /// completion), J9 (Sent Items decryption) and J17 (help/website) in the host Outlook. Files the
+    /// Start-up, the ribbon XML and callbacks, explorer tracking, the start-up check's completion,
+    /// Sent Items decryption and the help and website buttons in the host Outlook. Files the
     /// tests change in the local folder are put back afterwards.
     /// </summary>
     public class StartupTests : IDisposable
@@ -68,7 +68,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J1_Startup_WiresTheAddIn_AndWritesTheDefaultConfigurationWhenThereIsNone()
+        public void Startup_WiresTheAddIn_AndWritesTheDefaultConfigurationWhenThereIsNone()
         {
             Assert.Same(_thisAddIn, ApplicationWrapper.TheThisAddIn);
             Assert.Same(_addIn.Factory, Globals.Factory);
@@ -86,7 +86,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J4_StartupCheckCompletion_RefreshesTheExplorers_AndLeavesTheAddInHidden()
+        public void StartupCheckCompletion_RefreshesTheExplorers_AndLeavesTheAddInHidden()
         {
             var before = _ui.InvalidateCount;
             var check = new StartupLicenseCheck();
@@ -109,7 +109,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J3_NewExplorer_IsTracked_AndLeavesOnClose_WhichHidesTheStepChainDialog()
+        public void NewExplorer_IsTracked_AndLeavesOnClose_WhichHidesTheStepChainDialog()
         {
             var tracked = TrackedExplorers();
             var explorer = LoadedAddIn.Application.Explorers.Add(new HostExplorer(Folder(OlDefaultFolders.olFolderInbox)));
@@ -125,7 +125,7 @@ namespace IS_FOX_Encrypt.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void J2_EachRibbonId_GivesItsXml_AndEveryLabelImageAndVisibilityCallbackAnswers(bool visible)
+        public void EachRibbonId_GivesItsXml_AndEveryLabelImageAndVisibilityCallbackAnswers(bool visible)
         {
             StoreLicence();
             _thisAddIn.Visible = visible;
@@ -169,7 +169,7 @@ namespace IS_FOX_Encrypt.Tests
         [InlineData(true, true, true)]
         [InlineData(false, true, false)]
         [InlineData(true, false, false)]
-        public void J9_SentMail_IsDecryptedOnlyWhenTheSettingIsOnAndTheLicenceValid(bool setting, bool licensed, bool decrypted)
+        public void SentMail_IsDecryptedOnlyWhenTheSettingIsOnAndTheLicenceValid(bool setting, bool licensed, bool decrypted)
         {
             if (licensed)
             {
@@ -196,7 +196,7 @@ namespace IS_FOX_Encrypt.Tests
         }
 
         [Fact]
-        public void J17_HelpAndWebsiteButtons_HandTheirUrlToTheShell()
+        public void HelpAndWebsiteButtons_HandTheirUrlToTheShell()
         {
             var control = new HostRibbonControl("BtnSplitExtrasHelp", new HostExplorer(Folder(OlDefaultFolders.olFolderInbox)));
             Assert.StartsWith("https://", ResourceHelper.GetResourceValue("HelpUrlSafeZipExchange"));
