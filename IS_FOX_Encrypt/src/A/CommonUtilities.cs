@@ -201,7 +201,7 @@ namespace A
 					break;
 				}
 				// i runs from 0 to 3, so the shifts are 0, 8, 16 and 24, which all fit in a uint.
-				value |= (uint)((uint)data[i] << 8 * i);
+				value |= (uint)data[i] << 8 * i;
 			}
 			// Bytes 2 and 3 are read above but discarded here.
 			value &= 65535U;
@@ -328,11 +328,10 @@ namespace A
 				return value;
 			}
 			StringBuilder stringBuilder = new StringBuilder(value.Length);
-			string text = value;
 			int i = global::A.EOE.A(16628);
-			while (i < text.Length)
+			while (i < value.Length)
 			{
-				char character = text[i];
+				char character = value[i];
 				if (CommonUtilities.ValidCharacters.IndexOf(character) != global::A.EOE.A(16632))
 				{
 					stringBuilder.Append(character);
@@ -570,7 +569,7 @@ namespace A
 			{
 				return null;
 			}
-			return CommonUtilities.UrlEncodeBytes(global::A.MWF.A(encoding, value), global::A.EOE.A(16892), global::A.MWF.A(encoding, value).Length, (global::A.EOE.A(16896) != 0) ? true : false);
+			return CommonUtilities.UrlEncodeBytes(global::A.MWF.A(encoding, value), global::A.EOE.A(16892), global::A.MWF.A(encoding, value).Length, global::A.EOE.A(16896) != 0);
 		}
 
 		/// <summary>
@@ -605,13 +604,13 @@ namespace A
 			for (int j = global::A.EOE.A(16936); j < count; j += global::A.EOE.A(16984))
 			{
 				byte b = bytes[offset + j];
-				char c2 = (char)b;
-				if (CommonUtilities.IsSafeUrlChar(c2))
+				char c = (char)b;
+				if (CommonUtilities.IsSafeUrlChar(c))
 				{
 					result[position] = b;
 					position += global::A.EOE.A(16940);
 				}
-				else if (c2 == global::A.EOE.A(16944))
+				else if (c == global::A.EOE.A(16944))
 				{
 					result[position] = (byte)global::A.EOE.A(16952);
 					position += global::A.EOE.A(16948);
@@ -652,12 +651,11 @@ namespace A
 			{
 				return global::A.EOE.A(17028) != 0;
 			}
-			char c = value;
-			if (c == global::A.EOE.A(17032))
+			if (value == global::A.EOE.A(17032))
 			{
 				return global::A.EOE.A(17044) != 0;
 			}
-			switch (c - global::A.EOE.A(17036))
+			switch (value - global::A.EOE.A(17036))
 			{
 			case 0:
 			case 1:
@@ -670,7 +668,7 @@ namespace A
 			case 5:
 				return global::A.EOE.A(17048) != 0;
 			}
-			if (c != global::A.EOE.A(17040))
+			if (value != global::A.EOE.A(17040))
 			{
 				return global::A.EOE.A(17048) != 0;
 			}
