@@ -68,7 +68,7 @@ namespace A
 			int bytesRead = global::A.PDG.A(this.innerStream, buffer, offset, count);
 			for (int i = global::A.EOE.A(17176); i < count; i += global::A.EOE.A(17180))
 			{
-				buffer[offset + i] = (byte)(~(byte)buffer[offset + i]);
+				buffer[offset + i] = (byte)~buffer[offset + i];
 			}
 			return bytesRead;
 		}
@@ -91,7 +91,7 @@ namespace A
 		{
 			for (int i = global::A.EOE.A(17184); i < count; i += global::A.EOE.A(17188))
 			{
-				buffer[offset + i] = (byte)(~(byte)buffer[offset + i]);
+				buffer[offset + i] = (byte)~buffer[offset + i];
 			}
 			global::A.KYF.A(this.innerStream, buffer, offset, count);
 		}
