@@ -76,11 +76,11 @@ namespace IS_FOX_Encrypt
 			this.Reset();
 		}
 
-        internal void Update(byte e)
+        internal void Update(byte input)
         {
-			this.wordBuffer[this.wordBufferOffset++] = e;
-			bool flag = this.wordBufferOffset == this.wordBuffer.Length;
-			if (flag)
+			this.wordBuffer[this.wordBufferOffset++] = input;
+			bool wordFull = this.wordBufferOffset == this.wordBuffer.Length;
+			if (wordFull)
 			{
 				this.ProcessWord(this.wordBuffer, 0);
 				this.wordBufferOffset = 0;
@@ -92,21 +92,21 @@ namespace IS_FOX_Encrypt
         internal void BlockUpdate(byte[] input, int offset, int length)
         {
 			// Drain a partial word first so the word loop below starts on a word boundary.
-			bool flag = this.wordBufferOffset != 0;
-			if (flag)
+			bool hasPartialWord = this.wordBufferOffset != 0;
+			if (hasPartialWord)
 			{
-				bool flag2 = length > 0;
-				while (flag2)
+				bool hasInput = length > 0;
+				while (hasInput)
 				{
 					this.Update(input[offset]);
 					offset++;
 					length--;
-					bool flag3 = this.wordBufferOffset == 0;
-					if (flag3)
+					bool wordCompleted = this.wordBufferOffset == 0;
+					if (wordCompleted)
 					{
 						break;
 					}
-					flag2 = (length > 0);
+					hasInput = (length > 0);
 				}
 			}
 			// Uses > rather than >=, so when length is a multiple of 4 the last word goes through
@@ -116,7 +116,7 @@ namespace IS_FOX_Encrypt
 				this.ProcessWord(input, offset);
 				offset += this.wordBuffer.Length;
 				length -= this.wordBuffer.Length;
-				this.byteCount += (long)this.wordBuffer.Length;
+				this.byteCount += this.wordBuffer.Length;
 			}
 			while (length > 0)
 			{
@@ -146,9 +146,9 @@ namespace IS_FOX_Encrypt
         {
 			// Least significant byte first. This reads input[offset] through input[offset + 3], so
 			// the caller must supply 4 bytes.
-			this.block[this.blockOffset++] = ((int)input[offset] & 255 | ((int)input[offset + 1] & 255) << 8 | ((int)input[offset + 2] & 255) << 16 | ((int)input[offset + 3] & 255) << 24);
-			bool flag = this.blockOffset == 16;
-			if (flag)
+			this.block[this.blockOffset++] = (input[offset] & 255 | (input[offset + 1] & 255) << 8 | (input[offset + 2] & 255) << 16 | (input[offset + 3] & 255) << 24);
+			bool blockFull = this.blockOffset == 16;
+			if (blockFull)
 			{
 				this.ProcessBlock();
 			}
@@ -159,12 +159,12 @@ namespace IS_FOX_Encrypt
 			// The length needs words 14 and 15. If word 15 is already used, flush first and write
 			// the length into a fresh zeroed block. Example: 57 bytes fill 14 words, padding makes
 			// a 15th, so two blocks are compressed.
-			bool flag = this.blockOffset > 14;
-			if (flag)
+			bool noRoomForLength = this.blockOffset > 14;
+			if (noRoomForLength)
 			{
 				this.ProcessBlock();
 			}
-			this.block[14] = (int)(bitLength & (long)(ulong)uint.MaxValue);
+			this.block[14] = (int)(bitLength & uint.MaxValue);
 			this.block[15] = (int)((uint)(bitLength >> 32));
 		}
 

@@ -18,8 +18,8 @@ namespace IS_FOX_Encrypt
             {
                 throw new ArgumentException("sigVerKey has to be a public key", "sigVerKey");
             }
-            bool flag = !sigSignKey.IsPrivate;
-            if (flag)
+            bool signingKeyIsPublic = !sigSignKey.IsPrivate;
+            if (signingKeyIsPublic)
             {
                 throw new ArgumentException("sigSignKey has to be a private key", "sigSignKey");
             }
