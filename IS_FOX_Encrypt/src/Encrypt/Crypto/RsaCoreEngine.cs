@@ -81,12 +81,12 @@ namespace Encrypt.Crypto
             byte[] output = val.ToByteArrayUnsigned();
             if (forEncryption)
             {
-                int i = GetOutputBlockSize();
-                if (output.Length < i)
+                int outputBlockSize = GetOutputBlockSize();
+                if (output.Length < outputBlockSize)
                 {
-                    byte[] tmp = new byte[i];
-                    output.CopyTo(tmp, tmp.Length - output.Length);
-                    output = tmp;
+                    byte[] padded = new byte[outputBlockSize];
+                    output.CopyTo(padded, padded.Length - output.Length);
+                    output = padded;
                 }
             }
 

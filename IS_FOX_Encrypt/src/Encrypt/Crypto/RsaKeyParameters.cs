@@ -42,9 +42,9 @@ namespace Encrypt.Crypto
         internal static RsaKeyParameters FromPublicBytes(byte[] keyBytes)
         {
             int offset = 3;
-            byte[] m = ReadLengthPrefixed(keyBytes, ref offset);
-            byte[] l = ReadLengthPrefixed(keyBytes, ref offset);
-            return new RsaKeyParameters(false, new BigInteger(1, m), new BigInteger(1, l));
+            byte[] modulusBytes = ReadLengthPrefixed(keyBytes, ref offset);
+            byte[] exponentBytes = ReadLengthPrefixed(keyBytes, ref offset);
+            return new RsaKeyParameters(false, new BigInteger(1, modulusBytes), new BigInteger(1, exponentBytes));
         }
     }
 }
