@@ -16,9 +16,9 @@ namespace MAPIConcubine
             Module1.MAPIInitialize(null);
         }
 
-        protected virtual void Dispose(bool t)
+        protected virtual void Dispose(bool disposing)
         {
-            if (t == true)
+            if (disposing)
             {
                 Module1.MAPIUninitialize();
             }
