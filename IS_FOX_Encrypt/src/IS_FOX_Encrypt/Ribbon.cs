@@ -15,7 +15,6 @@ using ElreBex.Shared.Security;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Outlook;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -281,10 +280,10 @@ namespace IS_FOX_Encrypt
 
     private static void DisableMenu(ComReleaseWrapper<MailItem> mailItem)
     {
-      using (ComReleaseWrapper<Inspector> rawObject = mailItem.ComObject.GetInspector.WithComCleanup<Inspector>())
+      using (ComReleaseWrapper<Inspector> inspector = mailItem.ComObject.GetInspector.WithComCleanup<Inspector>())
       {
-        using (ComReleaseWrapper<CommandBars> activeTabEncryption = rawObject.ComObject.CommandBars.WithComCleanup<CommandBars>())
-          activeTabEncryption.ComObject.DisableMenu("IS_FOX_Encrypt_Menu_Encryption");
+        using (ComReleaseWrapper<CommandBars> commandBars = inspector.ComObject.CommandBars.WithComCleanup<CommandBars>())
+          commandBars.ComObject.DisableMenu("IS_FOX_Encrypt_Menu_Encryption");
       }
     }
 
@@ -295,17 +294,17 @@ namespace IS_FOX_Encrypt
     /// </summary>
     private static bool HasUnresolvableRecipient(ComReleaseWrapper<Recipients> recipients)
     {
-      foreach (Recipient comObject in ComCleanupExtension.ComLinq<Recipient, Recipients>((IEnumerable) recipients.ComObject))
+      foreach (Recipient recipient in ComCleanupExtension.ComLinq<Recipient, Recipients>(recipients.ComObject))
       {
         try
         {
-          using (ComCleanupExtension.WithComCleanup<AddressEntry>(comObject.AddressEntry))
+          using (ComCleanupExtension.WithComCleanup<AddressEntry>(recipient.AddressEntry))
           {
           }
         }
         catch (Exception ex)
         {
-          LogHelper.Info("[Ribbon] variable_3E90_compId_A8FA: " + comObject.Address + ex?.ToStringAndStackTrace());
+          LogHelper.Info("[Ribbon] variable_3E90_compId_A8FA: " + recipient.Address + ex?.ToStringAndStackTrace());
           return true;
         }
       }
@@ -363,12 +362,12 @@ namespace IS_FOX_Encrypt
     {
       if (control.Context is Explorer)
         return Ribbon.GetSelectedMailItem((Explorer) control.Context);
-      using (ComReleaseWrapper<Inspector> rawObject = ((Inspector) control.Context).WithComCleanup<Inspector>())
+      using (ComReleaseWrapper<Inspector> inspector = ((Inspector) control.Context).WithComCleanup<Inspector>())
       {
         // CurrentItem is fetched twice. The first reference is only used for the type test and is
         // released again. The second one is returned to the caller, who owns it.
-        using (ComReleaseWrapper<object> currentItem = ((object) rawObject.ComObject.CurrentItem).WithComCleanup<object>())
-          return currentItem.ComObject is MailItem ? (rawObject.ComObject.CurrentItem as MailItem).WithComCleanup<MailItem>() : (ComReleaseWrapper<MailItem>) null;
+        using (ComReleaseWrapper<object> currentItem = inspector.ComObject.CurrentItem.WithComCleanup<object>())
+          return currentItem.ComObject is MailItem ? (inspector.ComObject.CurrentItem as MailItem).WithComCleanup<MailItem>() : null;
       }
     }
 
@@ -455,8 +454,8 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          using (ComReleaseWrapper<MailItem> comReleaseWrapper = this.GetActiveMailItem(control))
-            this.ProtectFile(comReleaseWrapper);
+          using (ComReleaseWrapper<MailItem> activeMailItem = this.GetActiveMailItem(control))
+            this.ProtectFile(activeMailItem);
         }
       }
       catch (Exception ex)
@@ -547,8 +546,8 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          using (ComReleaseWrapper<MailItem> comReleaseWrapper = this.GetActiveMailItem(control))
-            this.ShowPreferredPassword(comReleaseWrapper);
+          using (ComReleaseWrapper<MailItem> activeMailItem = this.GetActiveMailItem(control))
+            this.ShowPreferredPassword(activeMailItem);
         }
       }
       catch (Exception ex)
@@ -716,7 +715,7 @@ namespace IS_FOX_Encrypt
     /// </summary>
     public bool IsSoftwareUpdateEnabled(IRibbonControl control)
     {
-      return this.IsSoftwareUpdateDisabled(control).ToInt() == 0;
+      return !this.IsSoftwareUpdateDisabled(control);
     }
 
     public bool IsSoftwareUpdateDisabled(IRibbonControl control)
@@ -832,8 +831,8 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          using (ComReleaseWrapper<MailItem> comReleaseWrapper = this.GetActiveMailItem(control))
-            this.DecryptMailItem(comReleaseWrapper);
+          using (ComReleaseWrapper<MailItem> activeMailItem = this.GetActiveMailItem(control))
+            this.DecryptMailItem(activeMailItem);
         }
       }
       catch (Exception ex)
@@ -842,7 +841,7 @@ namespace IS_FOX_Encrypt
       }
       finally
       {
-        IntPtr num = Ribbon.SetCursor(Cursors.Default.Handle);
+        IntPtr previousCursor = Ribbon.SetCursor(Cursors.Default.Handle);
       }
     }
 
@@ -1185,22 +1184,22 @@ namespace IS_FOX_Encrypt
                 DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectOneMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
               }
-              dynamic curCplItemComObject = null;
+              dynamic selectedItem = null;
               try
               {
-                curCplItemComObject = selection.ComObject[1];
-                if (curCplItemComObject is MailItem)
+                selectedItem = selection.ComObject[1];
+                if (selectedItem is MailItem)
                 {
                   // This wrapper is never disposed. The finally block below is the one place where
                   // the item is released.
-                  ComReleaseWrapper<MailItem> mailItem = new ComReleaseWrapper<MailItem>(curCplItemComObject);
+                  ComReleaseWrapper<MailItem> mailItem = new ComReleaseWrapper<MailItem>(selectedItem);
                   this.DecryptMailItem(mailItem);
                 }
               }
               finally
               {
-                if (curCplItemComObject != null)
-                  Marshal.ReleaseComObject(curCplItemComObject);
+                if (selectedItem != null)
+                  Marshal.ReleaseComObject(selectedItem);
               }
             }
           }
@@ -1231,20 +1230,20 @@ namespace IS_FOX_Encrypt
                 DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectAnyMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
               }
-              dynamic curCplItemComObject = null;
+              dynamic selectedItem = null;
               try
               {
-                curCplItemComObject = selection.ComObject[1];
-                if (curCplItemComObject is MailItem)
+                selectedItem = selection.ComObject[1];
+                if (selectedItem is MailItem)
                 {
-                  ComReleaseWrapper<MailItem> mailItem = new ComReleaseWrapper<MailItem>(curCplItemComObject);
+                  ComReleaseWrapper<MailItem> mailItem = new ComReleaseWrapper<MailItem>(selectedItem);
                   this.ShowPreferredPassword(mailItem);
                 }
               }
               finally
               {
-                if (curCplItemComObject != null)
-                  Marshal.ReleaseComObject(curCplItemComObject);
+                if (selectedItem != null)
+                  Marshal.ReleaseComObject(selectedItem);
               }
             }
           }
@@ -1265,16 +1264,16 @@ namespace IS_FOX_Encrypt
     {
       ConfigurationClassOutlook configurationClass = ConfigurationManager.Instance.GetConfigurationClass();
       PreferredPasswordViewResult result = Ribbon.GetRibbonPresenterForOutlook2016().GetResult(mailItem.ComObject);
-      UserRights winpac = new UserRights_Winpac();
+      UserRights userRights = new UserRights_Winpac();
       UsernameManager usernameManager = new UsernameManagerFactory(new UsernameManagerFactory_HostNameAndUserName_Adapter(), new ConfigurationClassOutlookFactory()).Create(configurationClass);
       if (result == null)
       {
         DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("For_the_mail_no_saved_password_found"), ResourceHelper.GetResourceValue("PreferredPasswordList"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
       }
-      if (winpac.HasLocalUserRight())
+      if (userRights.HasLocalUserRight())
       {
-        if (!winpac.HasAdminRight())
+        if (!userRights.HasAdminRight())
         {
           if (!usernameManager.CheckIfUserNamesMatch(result.UserName))
           {
@@ -1283,16 +1282,15 @@ namespace IS_FOX_Encrypt
           }
         }
       }
-      new RibbonGui(usernameManager, winpac).ShowPreferredPasswordWindow(result);
+      new RibbonGui(usernameManager, userRights).ShowPreferredPasswordWindow(result);
     }
 
     /// <summary>
-    /// Converting to an int and comparing with 1 gives the same result as the inspector callback.
-    /// Exceptions are handled there.
+    /// Gives the same result as the inspector callback. Exceptions are handled there.
     /// </summary>
     public bool btnPreferredPasswordExplorer_GetVisible(IRibbonControl control)
     {
-      return this.prefPasswordButton_getVisible(control).ToInt() == 1;
+      return this.prefPasswordButton_getVisible(control);
     }
 
     /// <summary>
@@ -1341,20 +1339,20 @@ namespace IS_FOX_Encrypt
                 DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectAnyMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
               }
-              dynamic curCplItemComObject = null;
+              dynamic selectedItem = null;
               try
               {
-                curCplItemComObject = selection.ComObject[1];
-                if (curCplItemComObject is MailItem)
+                selectedItem = selection.ComObject[1];
+                if (selectedItem is MailItem)
                 {
-                  ComReleaseWrapper<MailItem> mailItem = new ComReleaseWrapper<MailItem>(curCplItemComObject);
+                  ComReleaseWrapper<MailItem> mailItem = new ComReleaseWrapper<MailItem>(selectedItem);
                   this.ProtectFile(mailItem);
                 }
               }
               finally
               {
-                if (curCplItemComObject != null)
-                  Marshal.ReleaseComObject(curCplItemComObject);
+                if (selectedItem != null)
+                  Marshal.ReleaseComObject(selectedItem);
               }
             }
           }
@@ -1470,7 +1468,7 @@ namespace IS_FOX_Encrypt
           }
         }
       }
-      return (string) null;
+      return null;
     }
   }
 }
