@@ -5,8 +5,8 @@ namespace IS_FOX_Encrypt
     /// </summary>
     internal sealed partial class Globals
     {
-        private static ThisAddIn A;
-        private static ThisRibbonCollection mo;
+        private static ThisAddIn thisAddIn;
+        private static ThisRibbonCollection ribbons;
         private static StepChainDialog stepChainDialog;
 
         internal static StepChainDialog StepChainDialog

@@ -21,14 +21,14 @@ namespace IS_FOX_Encrypt
         internal static ThisAddIn ThisAddIn
         {
             get =>
-                A;
+                thisAddIn;
             set
             {
                 // ThisAddIn and Factory may each be assigned once. A second assignment throws
                 // InvalidOperationException.
-                if (A == null)
+                if (thisAddIn == null)
                 {
-                    A = value;
+                    thisAddIn = value;
                     return;
                 }
                 throw new InvalidOperationException();
@@ -56,11 +56,11 @@ namespace IS_FOX_Encrypt
             {
                 // Created on first access from factory, so Factory must be set before Ribbons is
                 // read.
-                if (mo == null)
+                if (ribbons == null)
                 {
-                    mo = new ThisRibbonCollection(factory.GetRibbonFactory());
+                    ribbons = new ThisRibbonCollection(factory.GetRibbonFactory());
                 }
-                return mo;
+                return ribbons;
             }
         }
 
