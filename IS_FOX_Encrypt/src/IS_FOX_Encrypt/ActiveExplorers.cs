@@ -4,7 +4,7 @@ namespace IS_FOX_Encrypt
     using System.Collections.Generic;
     using A;
     using ElreBex.Encrypt;
-    using TemplateApproach = IS_FOX_Encrypt.Logger;
+    using LogHelper = IS_FOX_Encrypt.Logger;
 
     /// <summary>
     /// Tracks open explorer wrappers, keyed by the wrapper's hash code. Entries leave when their
@@ -20,9 +20,9 @@ namespace IS_FOX_Encrypt
             {
                 this._explorers = new Dictionary<int, ExplorerWrapper>(A.EOE.A(988));
             }
-            catch (Exception E)
+            catch (Exception ex)
             {
-                TemplateApproach.LogError(E.ToString());
+                LogHelper.LogError(ex.ToString());
             }
         }
 
@@ -47,17 +47,17 @@ namespace IS_FOX_Encrypt
                 // wrapper is not registered.
                 this._explorers.Add(newExplorerWrapper.GetHashCode(), newExplorerWrapper);
             }
-            catch (Exception E)
+            catch (Exception ex)
             {
-                TemplateApproach.LogError(E.ToString());
+                LogHelper.LogError(ex.ToString());
             }
         }
 
         private void ExplorerWrapper_ExplorerWrapperClosed(object sender, EventArgs e)
         {
-            ExplorerWrapper rWrapper = (ExplorerWrapper)sender;
+            ExplorerWrapper closedWrapper = (ExplorerWrapper)sender;
             // Removal only works if GetHashCode returns the same value it did at Add.
-            bool res = this._explorers.Remove(rWrapper.GetHashCode());
+            bool removed = this._explorers.Remove(closedWrapper.GetHashCode());
         }
     }
 }
