@@ -46,7 +46,7 @@ namespace IS_FOX_Encrypt
         {
             // Anything but a checked Strong radio reads as ZipCrypto, including the case where
             // neither radio is checked.
-            get { return (PolicyOptions.ZipDefaultEncryption)(this.radioStrongEncrpytion.Checked ? PolicyOptions.ZipDefaultEncryption.Strong : PolicyOptions.ZipDefaultEncryption.ZipCrypto); }
+            get { return this.radioStrongEncrpytion.Checked ? PolicyOptions.ZipDefaultEncryption.Strong : PolicyOptions.ZipDefaultEncryption.ZipCrypto; }
             // Any value other than Strong selects ZipCrypto. Both radios share one panel, so
             // checking one unchecks the other. If the weak-ZIP flag later changes from true to
             // false, its handler switches back to Strong, so assign that flag first.
@@ -216,10 +216,9 @@ namespace IS_FOX_Encrypt
             view.RadioEncryptionButton = encryption;
         }
 
-        private void buttonOK_Click(object sender, EventArgs e)
+        private void buttonCancel_Click(object sender, EventArgs e)
         {
-            // This handler is wired to the Cancel button's Click, not to OK. It closes without
-            // raising Save.
+            // Closes without raising Save.
             this.Close();
         }
 
@@ -227,7 +226,7 @@ namespace IS_FOX_Encrypt
         /// This handler is wired to the OK button. When the form is shown with ShowDialog, closing
         /// comes from that button's DialogResult.OK. With no subscriber, nothing is saved.
         /// </summary>
-        private void buttonOK_Click_1(object sender, EventArgs e)
+        private void buttonOK_Click(object sender, EventArgs e)
         {
             if (this.Save != null)
                 this.Save(sender, e);
@@ -532,7 +531,7 @@ namespace IS_FOX_Encrypt
             this.buttonCancel.Size = new System.Drawing.Size(112, 35);
             this.buttonCancel.TabIndex = 23;
             this.buttonCancel.Text = "Abbrechen";
-            this.buttonCancel.Click += new System.EventHandler(this.buttonOK_Click);
+            this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
             // buttonOK
             // 
@@ -542,7 +541,7 @@ namespace IS_FOX_Encrypt
             this.buttonOK.Size = new System.Drawing.Size(112, 35);
             this.buttonOK.TabIndex = 24;
             this.buttonOK.Text = "Speichern";
-            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click_1);
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // pictureBox1
             // 
