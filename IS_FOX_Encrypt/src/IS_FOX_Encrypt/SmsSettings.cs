@@ -69,11 +69,11 @@ namespace IS_FOX_Encrypt
 			this.RefreshStatus();
 		}
 
-		private void ShowStatus(string status)
+		private void ShowStatus(string accountId)
 		{
 			// Picks one of two fixed label settings, using the same JEF.A test that RefreshStatus
 			// uses to decide on its fallback.
-			if (!JEF.A(status))
+			if (!JEF.A(accountId))
 			{
 				POE.A(this.statusLabel, JHF.A());
 				RDF.A(this.statusLabel, SDF.A());
@@ -89,12 +89,12 @@ namespace IS_FOX_Encrypt
 		{
 			// When JEF.A holds for this first result, a value taken from the configuration is used
 			// instead.
-			string text = LHF.A(MHF.A(JUE.A()));
-			if (JEF.A(text))
+			string accountId = LHF.A(MHF.A(JUE.A()));
+			if (JEF.A(accountId))
 			{
-				text = KHF.A(HBF.A(HUE.A(IUE.A())));
+				accountId = KHF.A(HBF.A(HUE.A(IUE.A())));
 			}
-			this.ShowStatus(text);
+			this.ShowStatus(accountId);
 		}
 
 		private void LoadSettings()
