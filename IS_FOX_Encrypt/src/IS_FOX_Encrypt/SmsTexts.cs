@@ -74,9 +74,9 @@ namespace IS_FOX_Encrypt
 		private void FillTexts()
 		{
 			NIF.A(KIF.A(this.formatComboBox));
-			int num = IIF.A(KIF.A(this.formatComboBox), MIF.A());
-			int num2 = IIF.A(KIF.A(this.formatComboBox), LIF.A());
-			int num3 = IIF.A(KIF.A(this.formatComboBox), JIF.A());
+			IIF.A(KIF.A(this.formatComboBox), MIF.A());
+			IIF.A(KIF.A(this.formatComboBox), LIF.A());
+			IIF.A(KIF.A(this.formatComboBox), JIF.A());
 			POE.A(this, HIF.A());
 			POE.A(this.descriptionLabel, GIF.A());
 			POE.A(this.formatLabel, FIF.A());
