@@ -9,13 +9,13 @@ namespace IS_FOX_Encrypt
         /// Computed once per instance, before the constructor body runs, so every later call uses
         /// this same path.
         /// </summary>
-        private string updateServerUrl = GetUpdateServerUrl();
+        private string updaterPath = GetUpdaterPath();
 
         public Updater()
         {
         }
 
-        private static string GetUpdateServerUrl()
+        private static string GetUpdaterPath()
         {
             return global::A.UBF.A(global::A.VBF.A(global::A.XBF.A(global::A.CSE.A(global::A.DSE.A())), global::A.WBF.A(global::A.DOE.A(7542))), global::A.DOE.A(11503));
         }
@@ -29,14 +29,14 @@ namespace IS_FOX_Encrypt
                 return;
             }
 
-            global::A.WIF.A(global::A.XIF.A(updateServerUrl, global::A.DOE.A(11526)));
+            global::A.WIF.A(global::A.XIF.A(updaterPath, global::A.DOE.A(11526)));
         }
 
         private bool IsSquirrelAvailable()
         {
-            if (!global::A.ZBF.A(updateServerUrl))
+            if (!global::A.ZBF.A(updaterPath))
             {
-                global::A.STE.A(global::A.NRE.A(global::A.DOE.A(11545), updateServerUrl));
+                global::A.STE.A(global::A.NRE.A(global::A.DOE.A(11545), updaterPath));
 
                 // Runs after the log call, so the path is recorded even while this dialog blocks.
                 global::A.SVE.A(global::A.ZIF.A(), global::A.YIF.A(), (System.Windows.Forms.MessageBoxButtons)global::A.EOE.A(6296), (System.Windows.Forms.MessageBoxIcon)global::A.EOE.A(6300));
@@ -52,7 +52,7 @@ namespace IS_FOX_Encrypt
                 return;
             }
 
-            global::A.WIF.A(global::A.XIF.A(updateServerUrl, global::A.DOE.A(11602)));
+            global::A.WIF.A(global::A.XIF.A(updaterPath, global::A.DOE.A(11602)));
         }
 
         public void CheckForUpdates()
@@ -61,11 +61,11 @@ namespace IS_FOX_Encrypt
             // so a failed check never reaches the caller.
             try
             {
-                global::A.WIF.A(global::A.XIF.A(updateServerUrl, global::A.DOE.A(11623)));
+                global::A.WIF.A(global::A.XIF.A(updaterPath, global::A.DOE.A(11623)));
             }
             catch (Exception ex)
             {
-                global::A.STE.A(global::A.JRE.A(global::A.DOE.A(11638), updateServerUrl, global::A.IRE.A(), global::A.FPE.A(ex)));
+                global::A.STE.A(global::A.JRE.A(global::A.DOE.A(11638), updaterPath, global::A.IRE.A(), global::A.FPE.A(ex)));
             }
         }
     }
