@@ -102,7 +102,7 @@ namespace InfoToolOutlook
             set { this.lbInfo.Text = value; }
         }
 
-        private void btLicenseKey_Click_1(object sender, EventArgs e)
+        private void lbDeactivated_Click(object sender, EventArgs e)
         {
         }
 
@@ -165,7 +165,7 @@ namespace InfoToolOutlook
             this.lbDeactivated.Size = new Size(EOE.A(84), EOE.A(88));
             this.lbDeactivated.TabIndex = EOE.A(92);
             this.lbDeactivated.Text = resources.GetString(A.DOE.A(420));
-            this.lbDeactivated.Click += new EventHandler(this.btLicenseKey_Click_1);
+            this.lbDeactivated.Click += new EventHandler(this.lbDeactivated_Click);
             this.btBuyOnline.Location = new Point(EOE.A(96), EOE.A(100));
             this.btBuyOnline.Name = A.DOE.A(463);
             this.btBuyOnline.Size = new Size(EOE.A(104), EOE.A(108));
