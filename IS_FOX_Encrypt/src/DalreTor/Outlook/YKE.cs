@@ -219,7 +219,7 @@ namespace DalreTor.Outlook
 	        int totalDays = (this.license.ExpiryDate.Date - this.license.IssueDate.Date).Days;
 	        if (totalDays < 1)
 	        {
-	          // At least one day, so ALE always gets a positive total. A licence of 365 days with
+	          // At least one day, so the row always gets a positive total. A licence of 365 days with
 	          // 90 left gives a row of 90 of 365.
 	          totalDays = 1;
 	        }
