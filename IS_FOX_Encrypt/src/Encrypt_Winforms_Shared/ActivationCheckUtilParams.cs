@@ -10,10 +10,10 @@ namespace Encrypt_Winforms_Shared
 		private readonly int certainty;
 
 		/// <summary>
-		/// n is the strength handed to the base, so its checks apply. The exponent and certainty
-		/// are stored unchecked.
+		/// The generator and strength are handed to the base, so its checks apply. The exponent
+		/// and certainty are stored unchecked.
 		/// </summary>
-		internal ActivationCheckUtilParams(BigInteger publicExponent, RNGCryptoServiceProvider r, int n, int certainty) : base(r, n)
+		internal ActivationCheckUtilParams(BigInteger publicExponent, RNGCryptoServiceProvider random, int strength, int certainty) : base(random, strength)
 		{
 			this.publicExponent = publicExponent;
 			this.certainty = certainty;
