@@ -35,7 +35,7 @@ namespace ElreBex.Encrypt.DbAccessLayer
     public void Save(string mailId, string userName, string password)
     {
       List<MailPassword> passwords = this.Load();
-      passwords.RemoveAll(p => p.MailId == mailId);
+      passwords.RemoveAll(mailPassword => mailPassword.MailId == mailId);
       passwords.Add(new MailPassword
       {
         MailId = mailId,
@@ -55,7 +55,7 @@ namespace ElreBex.Encrypt.DbAccessLayer
     {
       if (string.IsNullOrEmpty(mailId))
         return null;
-      MailPassword stored = this.Load().Find(p => p.MailId == mailId);
+      MailPassword stored = this.Load().Find(mailPassword => mailPassword.MailId == mailId);
       if (stored == null)
         return null;
       stored.Password = this.crypter.Decrypt(stored.Password);
