@@ -52,12 +52,12 @@ namespace IS_FOX_Encrypt
 
         public void ZeigePdfReaderNichtGefunden()
         {
-            DialogResult dialogResult = SVE.A(QGF.A(), PGF.A(), (MessageBoxButtons)EOE.A(5208), (MessageBoxIcon)EOE.A(5212));
+            SVE.A(QGF.A(), PGF.A(), (MessageBoxButtons)EOE.A(5208), (MessageBoxIcon)EOE.A(5212));
         }
 
         public void ZeigeHilfeDateiNichtGefunden(string quickStartDatei)
         {
-            DialogResult dialogResult = SVE.A(NRE.A(RGF.A(), quickStartDatei), DOE.A(2094), (MessageBoxButtons)EOE.A(5216), (MessageBoxIcon)EOE.A(5220));
+            SVE.A(NRE.A(RGF.A(), quickStartDatei), DOE.A(2094), (MessageBoxButtons)EOE.A(5216), (MessageBoxIcon)EOE.A(5220));
         }
 
         private void QuickStart_Load(object sender, EventArgs e)

@@ -200,7 +200,7 @@ namespace IS_FOX_Encrypt
                       int hintWidth = Convert.ToInt32(hintWidthText.Split(widthSeparator)[1]);
                       string hintHeightText = ResourceHelper.GetResourceValue("MoreThanOneAccountHint");
                       char[] heightSeparator = new char[1]{ '#' };
-                      DialogResult dialogResult = ElreBexMessageBox.Show(new HintWindow(hintMessage, hintWidth, Convert.ToInt32(hintHeightText.Split(heightSeparator)[2])));
+                      ElreBexMessageBox.Show(new HintWindow(hintMessage, hintWidth, Convert.ToInt32(hintHeightText.Split(heightSeparator)[2])));
                     }
                     List<SmtpAddress> stringList;
                     // With no active account, every account is offered. Otherwise the selector
@@ -228,7 +228,7 @@ namespace IS_FOX_Encrypt
                       // it has been shown.
                       if (addressSelectorDto.IsOpenCloudPassword())
                       {
-                        DialogResult dialogResult = ElreBexMessageBox.Show("Das OpenPassword-Interface wird bald abgeschaltet. Wechseln Sie bitte auf die Basic- / Plus- oder Enterprise-Edition.", ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        ElreBexMessageBox.Show("Das OpenPassword-Interface wird bald abgeschaltet. Wechseln Sie bitte auf die Basic- / Plus- oder Enterprise-Edition.", ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                       }
                     }
                     if (!isLicensed)
@@ -325,7 +325,7 @@ namespace IS_FOX_Encrypt
 
     private void ShowRecipientsCheckDialog()
     {
-      DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("NoRecipients") + " " + ResourceHelper.GetResourceValue("FoxEncryptionFailed"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("NoRecipients") + " " + ResourceHelper.GetResourceValue("FoxEncryptionFailed"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
 
     /// <summary>
@@ -841,7 +841,7 @@ namespace IS_FOX_Encrypt
       }
       finally
       {
-        IntPtr previousCursor = Ribbon.SetCursor(Cursors.Default.Handle);
+        Ribbon.SetCursor(Cursors.Default.Handle);
       }
     }
 
@@ -866,7 +866,7 @@ namespace IS_FOX_Encrypt
       {
         if (!ribbonPresenter.ContainsEncryptedAttachment(mailItem.ComObject))
         {
-          DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("AttachmentIsNotEncrypted_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("AttachmentIsNotEncrypted_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           return;
         }
       }
@@ -888,7 +888,7 @@ namespace IS_FOX_Encrypt
           IConfigurationHandler configurationHandler = ConfigurationManager.Instance;
           EncryptSettings encryptSettings = new EncryptSettings();
           encryptSettings.StartEncryptSettingsDisplayIfNeeded(configurationHandler, ApplicationWrapper.TheThisAddIn.Visible).Apply();
-          DialogResult dialogResult = ElreBexMessageBox.Show(encryptSettings);
+          ElreBexMessageBox.Show(encryptSettings);
         }
       }
       catch (Exception ex)
@@ -903,7 +903,7 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          DialogResult dialogResult = ElreBexMessageBox.Show(new SmsSettingsStarter().Create());
+          ElreBexMessageBox.Show(new SmsSettingsStarter().Create());
         }
       }
       catch (Exception ex)
@@ -925,26 +925,26 @@ namespace IS_FOX_Encrypt
           LicenseRepository licenseRepository = new LicenseRepositoryFactory(new EncryptLicenseFactory().GetFilterAndSortMethod(), new Executioner(), new RijndaelManagedCrypter()).Create();
           if (new EncryptLicenseFactory().Create(licenseRepository).HasBuyNowLabels())
           {
-            DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("No_encryptLicense_Hint"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("No_encryptLicense_Hint"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
           }
           if (licenseRepository.GetAllLicenses().Count == 0)
           {
-            DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SoftwareUpdateImpossible"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SoftwareUpdateImpossible"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
           }
         }
         // Both branches warn, depending on whether central management is on; then the licence
         // codes are checked again with the licence server.
-        bool flag = new ConfigurationHelper(new XmlSerializerWithOptionInstance()).IsCentrallyManaged();
-        LogHelper.Info("Event variable_78DD variable_CA21: " + flag.ToString());
-        if (flag)
+        bool isCentrallyManaged = new ConfigurationHelper(new XmlSerializerWithOptionInstance()).IsCentrallyManaged();
+        LogHelper.Info("Event variable_78DD variable_CA21: " + isCentrallyManaged.ToString());
+        if (isCentrallyManaged)
         {
-          DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("DoNotMakeLocalSettings"), ResourceHelper.GetResourceValue("ModWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("DoNotMakeLocalSettings"), ResourceHelper.GetResourceValue("ModWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {
-          DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("DoNotMakeCentralizedSettings"), ResourceHelper.GetResourceValue("ModWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("DoNotMakeCentralizedSettings"), ResourceHelper.GetResourceValue("ModWarning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         new License.ConfigurationUpdateCheck().ThreadStart();
         this.UpdateRibbon();
@@ -974,7 +974,7 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          DialogResult dialogResult = ElreBexMessageBox.ShowDialog(new HelpWizardFactory().Create(new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig()));
+          ElreBexMessageBox.ShowDialog(new HelpWizardFactory().Create(new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig()));
         }
       }
       catch (Exception ex)
@@ -1004,7 +1004,7 @@ namespace IS_FOX_Encrypt
             LogHelper.Error("ElreBex_Encrypt_Invalid_lic_detected");
             DialogResult dialogResult = ElreBexMessageBox.Show(new EncryptLicenseInvalidUiProvider().Create(), new InvalidEncryptLicenseHintUiProvider().Create(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
-          DialogResult dialogResult1 = ElreBexMessageBox.Show(new VersionWindow(encryptLicense, new LicenseRepositoryFactory(new EncryptLicenseFactory().GetFilterAndSortMethod(), new Executioner(), new RijndaelManagedCrypter()).Create(), new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig(), new UsernameManagerFactory(new UsernameManagerFactory_HostNameAndUserName_Adapter(), new ConfigurationClassOutlookFactory()).Create(), Ribbon.GetApplicationReleaseDate()));
+          ElreBexMessageBox.Show(new VersionWindow(encryptLicense, new LicenseRepositoryFactory(new EncryptLicenseFactory().GetFilterAndSortMethod(), new Executioner(), new RijndaelManagedCrypter()).Create(), new ConfigurationHelper(new XmlSerializerWithOptionInstance()).GetConfig(), new UsernameManagerFactory(new UsernameManagerFactory_HostNameAndUserName_Adapter(), new ConfigurationClassOutlookFactory()).Create(), Ribbon.GetApplicationReleaseDate()));
         }
       }
       catch (Exception ex)
@@ -1019,7 +1019,7 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          DialogResult dialogResult = ElreBexMessageBox.Show(new SetLicenseWindowFactory().Create());
+          ElreBexMessageBox.Show(new SetLicenseWindowFactory().Create());
         }
       }
       catch (Exception ex)
@@ -1049,7 +1049,7 @@ namespace IS_FOX_Encrypt
             // configuration.
             if (!new DatabaseRepositoryFactory().CreateDatabaseRepository(configurationClass.AdminGuid).HasConfigForMatchingPassword(enterpriseAdminPassword.Password))
             {
-              DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("NoMatchingPasswordFound"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+              ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("NoMatchingPasswordFound"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
               return;
             }
             UserRights rights = new UserRights_Winpac();
@@ -1058,12 +1058,12 @@ namespace IS_FOX_Encrypt
             {
               if (!rights.HasAdminRight())
               {
-                DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("NoLocalAdminRights"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("NoLocalAdminRights"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
               }
             }
           }
-          DialogResult dialogResult1 = ElreBexMessageBox.Show(new DatabaseExportWindowFactory().Create());
+          ElreBexMessageBox.Show(new DatabaseExportWindowFactory().Create());
         }
       }
       catch (Exception ex)
@@ -1078,7 +1078,7 @@ namespace IS_FOX_Encrypt
       {
         using (control.WithComCleanup<IRibbonControl>())
         {
-          DialogResult dialogResult = ElreBexMessageBox.Show(new DatabaseImportWindowFactory().Create());
+          ElreBexMessageBox.Show(new DatabaseImportWindowFactory().Create());
         }
       }
       catch (Exception ex)
@@ -1097,7 +1097,7 @@ namespace IS_FOX_Encrypt
           ConfigurationClassOutlook configurationClassOutlook = ConfigurationManager.Instance.GetConfigurationClass();
           PasswordManagement passwordManagement = new PasswordManagementFactory().GetNewPasswordManagement(PasswordManagementType.DefaultPassword, configuration, configurationClassOutlook, new UserRights_Winpac());
           passwordManagement.CreatePasswordManagementGui(new LicenseRepositoryFactory(new EncryptLicenseFactory().GetFilterAndSortMethod(), new Executioner(), new RijndaelManagedCrypter()).CreateOrGetExistingDatabaseFileLocation(), new LdapRepositoryFactory(new LdapRepositoryWrapper(), new ConfigurationClassOutlookFactory()), configuration, configurationClassOutlook, new UsernameManagerFactory(new UsernameManagerFactory_HostNameAndUserName_Adapter(), new ConfigurationClassOutlookFactory()).Create(configurationClassOutlook), new UserRights_Winpac()).Initialize();
-          DialogResult dialogResult = ElreBexMessageBox.Show(passwordManagement);
+          ElreBexMessageBox.Show(passwordManagement);
         }
       }
       catch (Exception ex)
@@ -1128,7 +1128,7 @@ namespace IS_FOX_Encrypt
                 int hintWidth = Convert.ToInt32(hintWidthText.Split(widthSeparator)[1]);
                 string hintHeightText = ResourceHelper.GetResourceValue("MoreThanOneAccountHint");
                 char[] heightSeparator = new char[1]{ '#' };
-                DialogResult dialogResult1 = ElreBexMessageBox.Show(new HintWindow(hintMessage, hintWidth, Convert.ToInt32(hintHeightText.Split(heightSeparator)[2])));
+                ElreBexMessageBox.Show(new HintWindow(hintMessage, hintWidth, Convert.ToInt32(hintHeightText.Split(heightSeparator)[2])));
               }
               LicenseRepository licenseRepository = new LicenseRepositoryFactory(new EncryptLicenseFactory().GetFilterAndSortMethod(), new Executioner(), new RijndaelManagedCrypter()).Create();
               EncryptLicense encryptLicense = EncryptLicenseFactory.GetEncryptLicense();
@@ -1181,7 +1181,7 @@ namespace IS_FOX_Encrypt
             {
               if (selection.ComObject.Count > 1)
               {
-                DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectOneMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectOneMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
               }
               dynamic selectedItem = null;
@@ -1227,7 +1227,7 @@ namespace IS_FOX_Encrypt
             {
               if (selection.ComObject.Count > 1)
               {
-                DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectAnyMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectAnyMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
               }
               dynamic selectedItem = null;
@@ -1268,7 +1268,7 @@ namespace IS_FOX_Encrypt
       UsernameManager usernameManager = new UsernameManagerFactory(new UsernameManagerFactory_HostNameAndUserName_Adapter(), new ConfigurationClassOutlookFactory()).Create(configurationClass);
       if (result == null)
       {
-        DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("For_the_mail_no_saved_password_found"), ResourceHelper.GetResourceValue("PreferredPasswordList"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("For_the_mail_no_saved_password_found"), ResourceHelper.GetResourceValue("PreferredPasswordList"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         return;
       }
       if (userRights.HasLocalUserRight())
@@ -1277,7 +1277,7 @@ namespace IS_FOX_Encrypt
         {
           if (!usernameManager.CheckIfUserNamesMatch(result.UserName))
           {
-            DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("This_password_was_saved_from_another_user"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("This_password_was_saved_from_another_user"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
           }
         }
@@ -1336,7 +1336,7 @@ namespace IS_FOX_Encrypt
             {
               if (selection.ComObject.Count > 1)
               {
-                DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectAnyMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("SelectAnyMail_Info"), ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
               }
               dynamic selectedItem = null;
@@ -1440,7 +1440,7 @@ namespace IS_FOX_Encrypt
       LogHelper.Error(ex.ToStringAndStackTrace());
       if (!showMessage)
         return;
-      DialogResult dialogResult = ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("OperationNotCompleted") + Environment.NewLine + ex.Message, ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+      ElreBexMessageBox.Show(ResourceHelper.GetResourceValue("OperationNotCompleted") + Environment.NewLine + ex.Message, ResourceHelper.GetResourceValue("ModDialog"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
 
     /// <summary>
