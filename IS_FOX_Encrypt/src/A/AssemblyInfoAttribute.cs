@@ -288,15 +288,15 @@ namespace A
             AQE.A(tlpStoresListStatus, A.EOE.A(584) != 0);
             ATE.A(tlpStoresListStatus, (System.Windows.Forms.AutoSizeMode)(A.EOE.A(588)));
             LTE.A(tlpStoresListStatus, A.EOE.A(592));
-            int columnIndex = ITE.A(KTE.A(tlpStoresListStatus), JTE.A((System.Windows.Forms.SizeType)(A.EOE.A(596)), EOE.bpm(600)));
+            ITE.A(KTE.A(tlpStoresListStatus), JTE.A((System.Windows.Forms.SizeType)(A.EOE.A(596)), EOE.bpm(600)));
             GTE.A(HTE.A(tlpStoresListStatus), pnStoresListCheckCategories, A.EOE.A(604), A.EOE.A(608));
             GTE.A(HTE.A(tlpStoresListStatus), pnStoresListRefresh, A.EOE.A(612), A.EOE.A(616));
             GQE.A(tlpStoresListStatus, new System.Drawing.Point(A.EOE.A(620), A.EOE.A(624)));
             MQE.A(tlpStoresListStatus, new System.Windows.Forms.Padding(A.EOE.A(628), A.EOE.A(632), A.EOE.A(636), A.EOE.A(640)));
             OPE.B(tlpStoresListStatus, A.DOE.A(1675));
             FTE.A(tlpStoresListStatus, A.EOE.A(644));
-            int firstRowIndex = BTE.A(DTE.A(tlpStoresListStatus), ETE.A());
-            int secondRowIndex = BTE.A(DTE.A(tlpStoresListStatus), CTE.A((System.Windows.Forms.SizeType)(A.EOE.A(648)), EOE.bpm(652)));
+            BTE.A(DTE.A(tlpStoresListStatus), ETE.A());
+            BTE.A(DTE.A(tlpStoresListStatus), CTE.A((System.Windows.Forms.SizeType)(A.EOE.A(648)), EOE.bpm(652)));
             FQE.A(tlpStoresListStatus, new System.Drawing.Size(A.EOE.A(656), A.EOE.A(660)));
             EQE.A(tlpStoresListStatus, A.EOE.A(664));
             AQE.A(pnStoresListCheckCategories, A.EOE.A(668) != 0);

@@ -79,8 +79,7 @@ namespace IS_FOX_Encrypt
         internal void Update(byte input)
         {
 			this.wordBuffer[this.wordBufferOffset++] = input;
-			bool wordFull = this.wordBufferOffset == this.wordBuffer.Length;
-			if (wordFull)
+			if (this.wordBufferOffset == this.wordBuffer.Length)
 			{
 				this.ProcessWord(this.wordBuffer, 0);
 				this.wordBufferOffset = 0;
@@ -92,21 +91,17 @@ namespace IS_FOX_Encrypt
         internal void BlockUpdate(byte[] input, int offset, int length)
         {
 			// Drain a partial word first so the word loop below starts on a word boundary.
-			bool hasPartialWord = this.wordBufferOffset != 0;
-			if (hasPartialWord)
+			if (this.wordBufferOffset != 0)
 			{
-				bool hasInput = length > 0;
-				while (hasInput)
+				while (length > 0)
 				{
 					this.Update(input[offset]);
 					offset++;
 					length--;
-					bool wordCompleted = this.wordBufferOffset == 0;
-					if (wordCompleted)
+					if (this.wordBufferOffset == 0)
 					{
 						break;
 					}
-					hasInput = (length > 0);
 				}
 			}
 			// Uses > rather than >=, so when length is a multiple of 4 the last word goes through
@@ -147,8 +142,7 @@ namespace IS_FOX_Encrypt
 			// Least significant byte first. This reads input[offset] through input[offset + 3], so
 			// the caller must supply 4 bytes.
 			this.block[this.blockOffset++] = (input[offset] & 255 | (input[offset + 1] & 255) << 8 | (input[offset + 2] & 255) << 16 | (input[offset + 3] & 255) << 24);
-			bool blockFull = this.blockOffset == 16;
-			if (blockFull)
+			if (this.blockOffset == 16)
 			{
 				this.ProcessBlock();
 			}
@@ -156,11 +150,10 @@ namespace IS_FOX_Encrypt
 
         internal void ProcessLength(long bitLength)
         {
-			// The length needs words 14 and 15. If word 15 is already used, flush first and write
+			// The length needs words 14 and 15. If word 14 is already used, flush first and write
 			// the length into a fresh zeroed block. Example: 57 bytes fill 14 words, padding makes
 			// a 15th, so two blocks are compressed.
-			bool noRoomForLength = this.blockOffset > 14;
-			if (noRoomForLength)
+			if (this.blockOffset > 14)
 			{
 				this.ProcessBlock();
 			}

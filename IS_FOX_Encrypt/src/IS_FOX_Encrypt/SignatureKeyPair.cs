@@ -18,8 +18,7 @@ namespace IS_FOX_Encrypt
             {
                 throw new ArgumentException("sigVerKey has to be a public key", "sigVerKey");
             }
-            bool signingKeyIsPublic = !sigSignKey.IsPrivate;
-            if (signingKeyIsPublic)
+            if (!sigSignKey.IsPrivate)
             {
                 throw new ArgumentException("sigSignKey has to be a private key", "sigSignKey");
             }
