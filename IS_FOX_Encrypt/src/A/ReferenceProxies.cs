@@ -30,7 +30,6 @@ namespace A
     using ElreBex.PolicyManager.Logic.ConfigurationOutlook;
     using ElreBex.PolicyManager.Logic.GlobalShared.Constants.Enums;
     using ElreBex.Shared.Data;
-    using Encrypt_Winforms_Shared.Properties;
     using IS_FOX_Encrypt;
     using IS_FOX_Encrypt.License;
     using IS_FOX_Encrypt.Properties;
@@ -299,7 +298,7 @@ namespace A
 
     internal static class EGF
     {
-        internal static Image A() { return ResourceResourcesResourceMan.IntroSchnellstartEn; }
+        internal static Image A() { return Encrypt_Winforms_Shared.Properties.Resources.IntroSchnellstartEn; }
     }
 
     internal static class EGG
@@ -364,7 +363,7 @@ namespace A
 
     internal static class FGF
     {
-        internal static Image A() { return ResourceResourcesResourceMan.IntroSchnellstartDe; }
+        internal static Image A() { return Encrypt_Winforms_Shared.Properties.Resources.IntroSchnellstartDe; }
     }
 
     internal static class FGG
@@ -486,7 +485,7 @@ namespace A
 
     internal static class HGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.QuickstartEinfuehrung; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.QuickstartEinfuehrung; }
     }
 
     internal static class HGG
@@ -546,7 +545,7 @@ namespace A
 
     internal static class IGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.QuickStartBtnSchließen; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.QuickStartBtnSchließen; }
     }
 
     internal static class IGG
@@ -633,7 +632,7 @@ namespace A
 
     internal static class JGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.QuickStartNichtMehrAnzeigen; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.QuickStartNichtMehrAnzeigen; }
     }
 
     internal static class JGG
@@ -698,7 +697,7 @@ namespace A
 
     internal static class KGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.QuickStartText; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.QuickStartText; }
     }
 
     internal static class KGG
@@ -785,7 +784,7 @@ namespace A
 
     internal static class LGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.QuickStartWillkommen; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.QuickStartWillkommen; }
     }
 
     internal static class LGG
@@ -1059,7 +1058,7 @@ namespace A
 
     internal static class PGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.noPdfReaderFoundHeader; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.noPdfReaderFoundHeader; }
     }
 
     internal static class PHF
@@ -1114,7 +1113,7 @@ namespace A
 
     internal static class PUF
     {
-        internal static string A() { return ResourceResourcesResourceMan.AccountNotLicensed; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.AccountNotLicensed; }
     }
 
     internal static class PXE
@@ -1154,7 +1153,7 @@ namespace A
 
     internal static class QGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.noPdfReaderFoundText; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.noPdfReaderFoundText; }
     }
 
     internal static class QHF
@@ -1244,7 +1243,7 @@ namespace A
 
     internal static class RGF
     {
-        internal static string A() { return ResourceResourcesResourceMan.QuickstartHilfeWurdeNichtGefunden; }
+        internal static string A() { return Encrypt_Winforms_Shared.Properties.Resources.QuickstartHilfeWurdeNichtGefunden; }
     }
 
     internal static class RHF

@@ -57,7 +57,7 @@ namespace IS_FOX_Encrypt
         {
             ExplorerWrapper closedWrapper = (ExplorerWrapper)sender;
             // Removal only works if GetHashCode returns the same value it did at Add.
-            bool removed = this._explorers.Remove(closedWrapper.GetHashCode());
+            this._explorers.Remove(closedWrapper.GetHashCode());
         }
     }
 }

@@ -9,13 +9,13 @@ namespace Encrypt_Winforms_Shared.Properties
 	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
 	[CompilerGenerated]
 	[DebuggerNonUserCode]
-	internal class ResourceResourcesResourceMan
+	internal class Resources
 	{
 		private static global::System.Resources.ResourceManager resourceMan;
 
 		private static global::System.Globalization.CultureInfo resourceCulture;
 
-		internal ResourceResourcesResourceMan()
+		internal Resources()
 		{
 		}
 
@@ -26,7 +26,7 @@ namespace Encrypt_Winforms_Shared.Properties
 			{
 				if (resourceMan == null)
 				{
-					resourceMan = new global::System.Resources.ResourceManager("Encrypt_Winforms_Shared.Properties.ResourceResourcesResourceMan", typeof(global::Encrypt_Winforms_Shared.Properties.ResourceResourcesResourceMan).Assembly);
+					resourceMan = new global::System.Resources.ResourceManager("Encrypt_Winforms_Shared.Properties.Resources", typeof(global::Encrypt_Winforms_Shared.Properties.Resources).Assembly);
 				}
 				return resourceMan;
 			}
